@@ -13,6 +13,8 @@ namespace ModułWindykacja
 		public ISession Session;
 		public BindingSource bindingSource;
 
+		public virtual void Initialize() { }
+
 		public virtual void ZamknijItemClick(object sender, ItemClickEventArgs e)
 		{
 			if (XtraMessageBox.Show("Czy zamknąć bez zapisu ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

@@ -1,11 +1,8 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraLayout.Customization;
 using ModułWindykacja.Model;
 using ModułWindykacja.Model.Dto;
 using ModułWindykacja.Model.Entities;
-using ModułWindykacja.Model.Enums.Windykacja;
-using ModułWindykacja.Model.Extensions;
 using ModułWindykacja.Model.Tools;
 using Soneta.Business;
 using Soneta.CRM;

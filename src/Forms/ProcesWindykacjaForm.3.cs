@@ -1,13 +1,8 @@
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
-using ModułWindykacja.Forms.RozliczenieDodatkoweForm;
-using ModułWindykacja.Forms.UserControls;
-using ModułWindykacja.Forms.View;
-using ModułWindykacja.Helper;
 using ModułWindykacja.Model;
 using ModułWindykacja.Model.Dto;
 using ModułWindykacja.Model.Entities;

@@ -1,4 +1,3 @@
-using DevExpress.Data.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
@@ -16,19 +15,13 @@ using Soneta.Core;
 using Soneta.CRM;
 using static Soneta.Kasa.KasaModule;
 using Soneta.Ksiega;
-using Soneta.Zadania;
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Soneta.Kasa;
 using Soneta.Types;
-using ModułWindykacja.Model.Services;
 using Microsoft.Extensions.DependencyInjection;
-using ModułWindykacja.Services;
-using DevExpress.XtraGrid.Views.Layout;
-using ModułWindykacja.Forms.DokPrzypisania;
-using ModułWindykacja.Forms.EdytujWyslijWezwanie;
 
 
 namespace ModułWindykacja.Forms

@@ -1,18 +1,15 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using ModułWindykacja.DokumentyKomornicze;
 using ModułWindykacja.Model.Dto;
 using Soneta.Business;
 using Soneta.Business.Forms;
 using Soneta.Business.UI;
 using Soneta.Core;
-using Soneta.Core.Reports.SamplesCore;
 using Soneta.CRM;
 using Soneta.Handel;
 using Soneta.Kasa;
 using Soneta.Ksiega;
-using Soneta.Tools;
 using System;
 using System.Windows.Forms;
 

@@ -1017,6 +1017,7 @@ namespace ModułWindykacja.Grids
             drukuj.Caption = "Drukuj";
             drukuj.Id = 21;
             drukuj.Name = "drukuj";
+            drukuj.LinksPersistInfo.AddRange(new LinkPersistInfo[] { new LinkPersistInfo(WgIloscDokRaportButton) });
             drukuj.ItemClick += drukuj_ItemClick;
             // 
             // barLargeButtonItem1

@@ -1,4 +1,3 @@
-using Soneta.Kasa.Forms;
 
 namespace ModułWindykacja.Grids
 {

@@ -8,6 +8,8 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
+[assembly: Worker(typeof(ModułWindykacja.Worker.WplataKomornikWorker), typeof(Zaplata))]
+
 namespace ModułWindykacja.Worker
 {
     /// <summary>

@@ -1,0 +1,132 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using ModułWindykacja.Class;
+using ModułWindykacja.Forms;
+using ModułWindykacja.Grids;
+using ModułWindykacja.Model.Dto;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Windykacja.Tests
+{
+    /// <summary>Jobs 1 to 6 and 11: the folder, the receivables grid, its filters, layout, export and report.</summary>
+    public class GridNaleznosciTests
+    {
+        private static GridNaleznosciKnt NowyGrid(bool windykacja = false)
+        {
+            var _ = Host.Login;
+            var g = Widoki.Pokaz(windykacja ? new GridNaleznosciWindykacja() : new GridNaleznosciKnt(false));
+            Host.Pole<DateEdit>(g, "dataNaDzien").Text = "2026-12-13";
+            Host.Kliknij(g, "zastosujButton_Click");
+            return g;
+        }
+
+        private static List<KntNaleznosciInfo> Wiersze(GridNaleznosciKnt g) =>
+            ((IEnumerable<KntNaleznosciInfo>)Host.Pole<GridControl>(g, "grid").DataSource).ToList();
+
+        [Fact]
+        public void Folder_ustawia_operatora_z_loginu()
+        {
+            var login = Host.Login;
+            Assert.Equal(7, Config.Instance.User.Id);
+            Assert.Same(login, Config.Instance.Login);
+        }
+
+        [Fact]
+        public void Grid_liczy_naleznosci_wg_wieku_i_pomija_zablokowanych_i_splaconych()
+        {
+            var w = Wiersze(NowyGrid());
+            Assert.Equal(new[] { "T010", "T011", "T014" }, w.Select(x => x.Kod).OrderBy(x => x));
+            var adam = w.Single(x => x.Kod == "T010");
+            Assert.Equal(350m, adam.Naleznosc.Value);
+            Assert.Equal(100m, adam.PrzeterminowaneDo30.Value);
+            Assert.Equal(200m, adam.PrzeterminowanePowyżej90.Value);
+            Assert.Equal(50m, adam.PrzeterminowanePowyżej720.Value);
+            Assert.Equal(350m, adam.WtymPrzeterminowane.Value);
+            Assert.Equal(3, adam.IloscDokumentow);
+            var beata = w.Single(x => x.Kod == "T011");
+            Assert.Equal(80m, beata.Zobowiazanie.Value);
+            Assert.Equal(0m, beata.WtymPrzeterminowane.Value);
+        }
+
+        [Fact]
+        public void Filtry_kwoty_i_dnia_zmieniaja_liste()
+        {
+            var g = NowyGrid();
+            Host.Pole<SpinEdit>(g, "kwotaPowyrzej").Text = "400";
+            Host.Kliknij(g, "zastosujButton_Click");
+            Assert.Equal(new[] { "T011", "T014" }, Wiersze(g).Select(x => x.Kod).OrderBy(x => x));
+            // On 2026-11-25 FV/A1 is 5 days overdue and FV/B1 is not yet due.
+            Host.Pole<SpinEdit>(g, "kwotaPowyrzej").Text = "0";
+            Host.Pole<DateEdit>(g, "dataNaDzien").Text = "2026-11-25";
+            Host.Kliknij(g, "OdswiezButton_ItemClick", null);
+            var adam = Wiersze(g).Single(x => x.Kod == "T010");
+            Assert.Equal(100m, adam.PrzeterminowaneDo30.Value);
+            Assert.Equal(200m, adam.PrzeterminowanePowyżej60.Value);
+        }
+
+        [Fact]
+        public void Otworz_kontrahenta_przelicza_wiersz()
+        {
+            var g = NowyGrid();
+            var adam = Wiersze(g).Single(x => x.Kod == "T010");
+            adam.Naleznosc = 0m;
+            Widoki.Wybierz(Host.Pole<GridView>(g, "gridView"), r => r == adam);
+            using (var okna = new Okna(Okna.Odpowiedz(DialogResult.OK)))
+            {
+                Host.Kliknij(g, "EditButtonItemClick", null);
+                Assert.Contains("Adam Dłużnik", okna.Widziane.Single());
+            }
+            Assert.Equal(350m, adam.Naleznosc.Value);
+        }
+
+        [Fact]
+        public void Eksport_zapisuje_Export_xlsx_na_pulpicie()
+        {
+            var g = NowyGrid();
+            var plik = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Export.xlsx");
+            Directory.CreateDirectory(Path.GetDirectoryName(plik));
+            File.Delete(plik);
+            // Mono's shell execute refuses to open a data file (Win32Exception) where no desktop is set up.
+            var blad = Record.Exception(() => Host.Kliknij(g, "ExcelItemClick", null));
+            Assert.True(blad == null || blad is System.ComponentModel.Win32Exception, blad?.ToString());
+            var arkusz = MiniExcelLibs.MiniExcel.Query(plik).Cast<IDictionary<string, object>>().ToList();
+            Assert.Contains(arkusz, r => r.Values.Contains("Adam Dłużnik"));
+        }
+
+        [Fact]
+        public void Zapisane_ustawienia_wracaja_przy_nastepnym_wypelnieniu()
+        {
+            var g = NowyGrid();
+            Host.Pole<GridView>(g, "gridView").Columns["Ulica"].Visible = false;
+            Host.Kliknij(g, "ZapiszListeItemClick", null);
+            var drugi = NowyGrid();
+            Assert.False(Host.Pole<GridView>(drugi, "gridView").Columns["Ulica"].Visible);
+            Host.Pole<GridView>(g, "gridView").Columns["Ulica"].Visible = true;
+            Host.Kliknij(g, "ZapiszListeItemClick", null);
+        }
+
+        [Fact]
+        public void Raport_wg_ilosci_dokumentow_pokazuje_kontrahentow_od_liczby()
+        {
+            var g = NowyGrid();
+            using (new Okna(f =>
+            {
+                Host.Pole<SpinEdit>(f, "iloscSpin").Text = "3";
+                Host.Pole<SimpleButton>(f, "okButton").PerformClick();
+                return DialogResult.None;
+            }))
+                Host.Kliknij(g, "WgIloscDokRaportButton_ItemClick", null);
+            var podglad = Application.OpenForms.Cast<Form>().Last(f => f.Name == "ReportPreviewForm");
+            var tekst = Okna.Tekst(podglad);
+            podglad.Close();
+            Assert.Contains("Adam Dłużnik", tekst);
+            Assert.DoesNotContain("Ewa Komornicza", tekst);
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using Npgsql;
+using Soneta.Business.App;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Windykacja.Tests
+{
+    /// <summary>One login for the whole run (the add-on's Config keeps the first one), on a database emptied first.</summary>
+    public static class Host
+    {
+        private static readonly Lazy<Login> login = new Lazy<Login>(() =>
+        {
+            using (var c = new NpgsqlConnection(Environment.GetEnvironmentVariable("WINDYKACJA_DB") ?? WindykacjaHost.Program.DomyslnaBaza))
+            {
+                c.Open();
+                using (var cmd = new NpgsqlCommand("DROP SCHEMA public CASCADE; CREATE SCHEMA public;", c)) cmd.ExecuteNonQuery();
+            }
+            return WindykacjaHost.Program.Zaloguj(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.xml"));
+        });
+
+        public static Login Login => login.Value;
+
+        /// <summary>Calls a handler of a view or window as its button would.</summary>
+        public static void Kliknij(object widok, string handler, EventArgs e = null)
+        {
+            var m = widok.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { m.Invoke(widok, m.GetParameters().Length == 0 ? null : new object[] { null, e ?? (m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null) }); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        public static T Pole<T>(object o, string nazwa) =>
+            (T)o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+    }
+
+    /// <summary>
+    /// Answers the modal windows that open while it is alive, in order: each handler gets the window and its text
+    /// (caption and labels) and returns the answer, or None to leave it for the next tick.
+    /// </summary>
+    public sealed class Okna : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 100 };
+        private readonly Queue<Func<Form, DialogResult>> odpowiedzi;
+        private readonly HashSet<Form> obsluzone = new HashSet<Form>();
+        public readonly List<string> Widziane = new List<string>();
+
+        public Okna(params Func<Form, DialogResult>[] odpowiedzi)
+        {
+            this.odpowiedzi = new Queue<Func<Form, DialogResult>>(odpowiedzi);
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !obsluzone.Contains(f)).ToList())
+                {
+                    obsluzone.Add(f);
+                    Widziane.Add(Tekst(f));
+                    var wynik = this.odpowiedzi.Count > 0 ? this.odpowiedzi.Dequeue()(f) : DialogResult.Cancel;
+                    if (wynik != DialogResult.None) f.DialogResult = wynik;
+                }
+            };
+            timer.Start();
+        }
+
+        public static string Tekst(Control c) =>
+            c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Tekst)) + (c is ListView l ? string.Join(" ", l.Items.Cast<ListViewItem>().Select(i => string.Join(":", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)))) : "");
+
+        public static Func<Form, DialogResult> Odpowiedz(DialogResult d) => f => d;
+
+        public void Dispose() { timer.Stop(); timer.Dispose(); }
+    }
+}
+
+namespace Windykacja.Tests
+{
+    public static class Widoki
+    {
+        /// <summary>Shows a view in a window, as the host's main window holds it.</summary>
+        public static T Pokaz<T>(T widok) where T : Control
+        {
+            var okno = new Form { Width = 1300, Height = 800 };
+            widok.Dock = DockStyle.Fill;
+            okno.Controls.Add(widok);
+            okno.Show();
+            Application.DoEvents();
+            return widok;
+        }
+
+        /// <summary>Focuses the first row of the view that matches.</summary>
+        public static void Wybierz(DevExpress.XtraGrid.Views.Grid.GridView widok, Func<object, bool> warunek)
+        {
+            for (int i = 0; i < widok.RowCount; i++)
+                if (warunek(widok.GetRow(i))) { widok.FocusedRowHandle = i; return; }
+            throw new InvalidOperationException("brak wiersza");
+        }
+    }
+}
