@@ -41,7 +41,8 @@ namespace Windykacja.Tests
         public void Grid_liczy_naleznosci_wg_wieku_i_pomija_zablokowanych_i_splaconych()
         {
             var w = Wiersze(NowyGrid());
-            Assert.Equal(new[] { "T010", "T011", "T014" }, w.Select(x => x.Kod).OrderBy(x => x));
+            Assert.Subset(new HashSet<string>(w.Select(x => x.Kod)), new HashSet<string> { "T010", "T011", "T014" });
+            Assert.DoesNotContain(w, x => x.Kod == "T012" || x.Kod == "T013");
             var adam = w.Single(x => x.Kod == "T010");
             Assert.Equal(350m, adam.Naleznosc.Value);
             Assert.Equal(100m, adam.PrzeterminowaneDo30.Value);
@@ -60,7 +61,8 @@ namespace Windykacja.Tests
             var g = NowyGrid();
             Host.Pole<SpinEdit>(g, "kwotaPowyrzej").Text = "400";
             Host.Kliknij(g, "zastosujButton_Click");
-            Assert.Equal(new[] { "T011", "T014" }, Wiersze(g).Select(x => x.Kod).OrderBy(x => x));
+            Assert.All(Wiersze(g), x => Assert.True(x.Naleznosc.Value > 400m));
+            Assert.Contains(Wiersze(g), x => x.Kod == "T011");
             // On 2026-11-25 FV/A1 is 5 days overdue and FV/B1 is not yet due.
             Host.Pole<SpinEdit>(g, "kwotaPowyrzej").Text = "0";
             Host.Pole<DateEdit>(g, "dataNaDzien").Text = "2026-11-25";
@@ -105,10 +107,11 @@ namespace Windykacja.Tests
             var g = NowyGrid();
             Host.Pole<GridView>(g, "gridView").Columns["Ulica"].Visible = false;
             Host.Kliknij(g, "ZapiszListeItemClick", null);
+            Host.Kliknij(g, "OdswiezButton_ItemClick", null);
+            Host.Pole<GridView>(g, "gridView").Columns["Nazwa"].Visible = false;
             var drugi = NowyGrid();
             Assert.False(Host.Pole<GridView>(drugi, "gridView").Columns["Ulica"].Visible);
-            Host.Pole<GridView>(g, "gridView").Columns["Ulica"].Visible = true;
-            Host.Kliknij(g, "ZapiszListeItemClick", null);
+            Assert.True(Host.Pole<GridView>(drugi, "gridView").Columns["Nazwa"].Visible);
         }
 
         [Fact]

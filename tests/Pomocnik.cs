@@ -30,13 +30,19 @@ namespace Windykacja.Tests
         /// <summary>Calls a handler of a view or window as its button would.</summary>
         public static void Kliknij(object widok, string handler, EventArgs e = null)
         {
-            var m = widok.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            var t = widok.GetType();
+            while (t.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) == null) t = t.BaseType;
+            var m = t.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
             try { m.Invoke(widok, m.GetParameters().Length == 0 ? null : new object[] { null, e ?? (m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null) }); }
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
-        public static T Pole<T>(object o, string nazwa) =>
-            (T)o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        public static T Pole<T>(object o, string nazwa)
+        {
+            var t = o.GetType();
+            while (t.GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) t = t.BaseType;
+            return (T)t.GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
     }
 
     /// <summary>
@@ -97,5 +103,57 @@ namespace Windykacja.Tests
                 if (warunek(widok.GetRow(i))) { widok.FocusedRowHandle = i; return; }
             throw new InvalidOperationException("brak wiersza");
         }
+    }
+}
+
+namespace Windykacja.Tests
+{
+    using ModułWindykacja.Class;
+    using ModułWindykacja.Forms;
+    using ModułWindykacja.Model;
+    using ModułWindykacja.Model.Entities;
+    using ModułWindykacja.Model.Enums;
+    using ModułWindykacja.Model.Tools;
+
+    public static class Procesy
+    {
+        /// <summary>A case saved through the model at the given stages (no handler moves a case on).</summary>
+        public static int Nowy(int idKnt, int[] rozrachunki, params EtapyWindykacjiEnum[] etapy)
+        {
+            var _ = Host.Login;
+            var s = DataConnector.Instance.OpenSession();
+            var p = new ProcesWindykacji { NumerPelny = "TEST/" + idKnt, IdKontrahenta = idKnt, NazwaKontrahenta = "K" + idKnt, DataRozpoczecia = DateTime.Today };
+            foreach (var id in rozrachunki)
+            {
+                var r = ModelBase.SGetById<RozrachumekWind>(id, s);
+                p.ProcesRozrachunek.Add(new ProcesRozrachunek { ProcesWindykacji = p, RozrachumekWind = r, Aktywny = true });
+                p.KwotaRazem += r.DoRozliczenia;
+            }
+            p.KwotaNaStartProcesu = p.KwotaRazem;
+            foreach (var e in etapy)
+                p.EtapyProcesu.Add(new EtapyProcesu { ProcesWindykacji = p, Etap = e, Nazwa = Enums.StringValueOf(e), Data = DateTime.Today, Kwota = p.KwotaRazem });
+            p.Save(s);
+            return p.Id;
+        }
+
+        public static ProcesWindykacjaForm Okno(int id)
+        {
+            var okno = new ProcesWindykacjaForm(id, Soneta.Business.Context.Empty.Clone(Config.Instance.Login.CreateSession(false, true)));
+            okno.Show();
+            Application.DoEvents();
+            return okno;
+        }
+
+        /// <summary>The case as the database holds it now.</summary>
+        public static ProcesWindykacji Wczytaj(int id) => ModelBase.SGetById<ProcesWindykacji>(id, DataConnector.Instance.OpenSession());
+
+        /// <summary>Fills a PK dialog (amount, and kind where asked) and presses its OK.</summary>
+        public static Func<Form, DialogResult> Wpisz(string kwota, string rodzaj = null) => f =>
+        {
+            Host.Pole<Control>(f, f is ModułWindykacja.Forms.Tools.PodajKwoteForm ? "kwotaEdit" : "kwota").Text = kwota;
+            if (rodzaj != null) Host.Pole<Control>(f, "rodzajCombo").Text = rodzaj;
+            Host.Pole<Button>(f, "okButton").PerformClick();
+            return DialogResult.None;
+        };
     }
 }

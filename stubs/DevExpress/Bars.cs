@@ -122,6 +122,7 @@ namespace DevExpress.XtraBars
     /// <summary>Edge of the host where the manager's toolbars of the same Dock are put.</summary>
     public class BarDockControl : Panel
     {
+        public BarDockControl() { Size = Size.Empty; }
         public BarManager Manager { get; set; }
     }
 
@@ -165,7 +166,7 @@ namespace DevExpress.XtraBars
             _built = true;
             foreach (var s in _strips) { s.Parent?.Controls.Remove(s); s.Dispose(); }
             _strips.Clear();
-            foreach (var d in DockControls) { d.Manager = this; if (d.Dock == DockStyle.Top || d.Dock == DockStyle.Bottom) d.Height = 0; }
+            foreach (var d in DockControls) { d.Manager = this; if (d.Dock == DockStyle.Top || d.Dock == DockStyle.Bottom) d.Height = 0; else d.Width = 0; }
             foreach (var bar in Bars.Where(b => b.Visible).OrderBy(b => b.DockRow).ThenBy(b => b.DockCol))
             {
                 var dock = bar.DockStyle == BarDockStyle.Bottom ? DockStyle.Bottom : DockStyle.Top;
