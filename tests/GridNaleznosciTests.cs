@@ -121,7 +121,7 @@ namespace Windykacja.Tests
             using (new Okna(f =>
             {
                 Host.Pole<SpinEdit>(f, "iloscSpin").Text = "3";
-                Host.Pole<SimpleButton>(f, "okButton").PerformClick();
+                Okna.Nacisnij(f, "okButton");
                 return DialogResult.None;
             }))
                 Host.Kliknij(g, "WgIloscDokRaportButton_ItemClick", null);

@@ -77,6 +77,9 @@ namespace Windykacja.Tests
 
         public static Func<Form, DialogResult> Odpowiedz(DialogResult d) => f => d;
 
+        /// <summary>Presses a button of the window after the answer returns, so the windows it opens are answered too.</summary>
+        public static void Nacisnij(Form f, string przycisk) => f.BeginInvoke((Action)(() => Host.Pole<Button>(f, przycisk).PerformClick()));
+
         public void Dispose() { timer.Stop(); timer.Dispose(); }
     }
 }
@@ -152,7 +155,7 @@ namespace Windykacja.Tests
         {
             Host.Pole<Control>(f, f is ModułWindykacja.Forms.Tools.PodajKwoteForm ? "kwotaEdit" : "kwota").Text = kwota;
             if (rodzaj != null) Host.Pole<Control>(f, "rodzajCombo").Text = rodzaj;
-            Host.Pole<Button>(f, "okButton").PerformClick();
+            Okna.Nacisnij(f, "okButton");
             return DialogResult.None;
         };
     }

@@ -42,7 +42,7 @@ namespace Windykacja.Tests
             using (var o = new Okna(Okna.Odpowiedz(DialogResult.Yes), f =>
             {
                 Host.Pole<List<DokumentWybor>>(f, "Dokumenty").ForEach(d => d.Wybrany = true);
-                Host.Pole<Button>(f, "okButton").PerformClick();
+                Okna.Nacisnij(f, "okButton");
                 return DialogResult.None;
             }, f => { otwarte = (ProcesWindykacjaForm)f; return DialogResult.Cancel; }))
             {
