@@ -75,6 +75,7 @@ namespace Windykacja.Tests
             var proces = Procesy.Wczytaj(id);
             Assert.True(proces.Zakonczona);
             Assert.Equal(300m, proces.ZakoczonoEtap.Umorzono);
+            Assert.Equal(300m, decimal.Parse(Host.Pole<TextEdit>(okno, "umorzonoKwota06").Text));
             var pk = Pk(proces.PrzedsadoweWezwanieDoZaplatyEtap.IdPkUmorzenie);
             Assert.Equal("PKWIN/UM", pk.Definicja.Symbol);
             Assert.Equal(proces.PrzedsadoweWezwanieDoZaplatyEtap.NumerPkZUmorzenie, pk.Numer.NumerPelny);

@@ -15,6 +15,17 @@ public partial class ProcesWindykacjaForm : MitForm
         gridEtapy.RefreshDataSource();
         bindingSource.ResetBindings(false);
         bindingSource2.ResetBindings(false);
+        // A binding through a stage (e.g. "ZakoczonoEtap.Umorzono") keeps the stage its source gave
+        // it first (so under Mono); such bindings move to a new source to show a stage added since.
+        var zrodlo = new BindingSource(Proces, "");
+        var bindowane = GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            .Select(f => f.GetValue(this)).OfType<IBindableComponent>();
+        foreach (var c in bindowane)
+            foreach (var b in c.DataBindings.Cast<Binding>().Where(b => b.DataSource != bindingSource2 && b.BindingMemberInfo.BindingPath != "").ToList())
+            {
+                c.DataBindings.Remove(b);
+                c.DataBindings.Add(b.PropertyName, zrodlo, b.BindingMemberInfo.BindingMember, true, b.DataSourceUpdateMode);
+            }
         xtraTabPanelEtapy.SelectedTabPageIndex = Proces.BiezacyEtapPageIndex;
     }
 
