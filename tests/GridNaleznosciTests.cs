@@ -112,6 +112,10 @@ namespace Windykacja.Tests
             var drugi = NowyGrid();
             Assert.False(Host.Pole<GridView>(drugi, "gridView").Columns["Ulica"].Visible);
             Assert.True(Host.Pole<GridView>(drugi, "gridView").Columns["Nazwa"].Visible);
+            Host.Kliknij(drugi, "WyburKolumnItemClick", null);
+            var wybor = Application.OpenForms.Cast<Form>().Last(f => f.Name == "CustomizationForm");
+            Assert.Contains("Ulica", Okna.Tekst(wybor) + string.Join(" ", wybor.Controls.OfType<CheckedListBox>().SelectMany(l => l.Items.Cast<object>())));
+            wybor.Close();
         }
 
         [Fact]

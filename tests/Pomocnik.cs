@@ -147,6 +147,9 @@ namespace Windykacja.Tests
             return okno;
         }
 
+        public static Soneta.Ksiega.PKEwidencja Pk(Guid guid) =>
+            (Soneta.Ksiega.PKEwidencja)Soneta.Core.CoreModule.GetInstance(Config.Instance.Login.CreateSession(false, false)).DokEwidencja[guid];
+
         /// <summary>The case as the database holds it now.</summary>
         public static ProcesWindykacji Wczytaj(int id) => ModelBase.SGetById<ProcesWindykacji>(id, DataConnector.Instance.OpenSession());
 

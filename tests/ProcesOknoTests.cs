@@ -25,9 +25,6 @@ namespace Windykacja.Tests
         private static readonly E[] DoEtapu3 = DoEtapu2.Concat(new[] { E.NakazZaplatyNieprawomocny }).ToArray();
         private static readonly E[] DoEtapu5 = DoEtapu3.Concat(new[] { E.NakazZaplatyPrawomocny, E.PrzekazaniedoKomornika }).ToArray();
 
-        private static PKEwidencja Pk(Guid guid) =>
-            (PKEwidencja)CoreModule.GetInstance(Config.Instance.Login.CreateSession(false, false)).DokEwidencja[guid];
-
         private static string Otworz(object okno, string handler, params Func<Form, DialogResult>[] odpowiedzi)
         {
             using (var okna = new Okna(odpowiedzi.Length == 0 ? new[] { Okna.Odpowiedz(DialogResult.OK) } : odpowiedzi))
@@ -160,14 +157,14 @@ namespace Windykacja.Tests
             Assert.Equal(Guid.Empty, Procesy.Wczytaj(id).NakazNiePrawomocnyEtap.IdPkZwiekszenieKwoty);
             Otworz(okno, "dodajOplateButton03_Click", Procesy.Wpisz("150"), Okna.Odpowiedz(DialogResult.OK));
             var proces = Procesy.Wczytaj(id);
-            Assert.Equal("PKWIN/NAL", Pk(proces.NakazNiePrawomocnyEtap.IdPkZwiekszenieKwoty).Definicja.Symbol);
+            Assert.Equal("PKWIN/NAL", Procesy.Pk(proces.NakazNiePrawomocnyEtap.IdPkZwiekszenieKwoty).Definicja.Symbol);
             Assert.Equal(1150m, proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty);
             Assert.Equal(1150m, proces.KwotaRazem);
             Assert.Equal(150m, Host.Pole<TextEdit>(okno, "wartoscPKZwiekszenia03").EditValue);
 
             Otworz(okno, "generujPkZmianaKwotyButton03_Click", Procesy.Wpisz("900"), Okna.Odpowiedz(DialogResult.OK));
             proces = Procesy.Wczytaj(id);
-            var zmiana = Pk(proces.NakazNiePrawomocnyEtap.IdPkZmianaKwoty);
+            var zmiana = Procesy.Pk(proces.NakazNiePrawomocnyEtap.IdPkZmianaKwoty);
             Assert.Equal(250m, zmiana.Platnosci.Single().Kwota.Value);
             Assert.Equal(900m, proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty);
             // Reopened with OK, the amounts are recalculated from the PKs: 1000 - 250, plus the 150 fee.

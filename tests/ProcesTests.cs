@@ -21,9 +21,6 @@ namespace Windykacja.Tests
     /// <summary>Jobs 7, 8 and 12 to 26: starting a case, the lists and the process window.</summary>
     public class ProcesTests
     {
-        private static PKEwidencja Pk(Guid guid) =>
-            (PKEwidencja)CoreModule.GetInstance(Config.Instance.Login.CreateSession(false, false)).DokEwidencja[guid];
-
         [Fact]
         public void Do_windykacji_ostrzega_tworzy_proces_i_odmawia_przy_zerze()
         {
@@ -69,6 +66,12 @@ namespace Windykacja.Tests
             int id = Procesy.Nowy(15, new[] { 3015 }, E.PrzedsadoweWezwanieDoZaplaty);
             var aktywne = Widoki.Pokaz(new GridPorcesyAktywne());
             Assert.Contains(Host.Pole<GridControl>(aktywne, "grid").DataSource as IEnumerable<ProcesWindykacji>, p => p.Id == id);
+            Widoki.Wybierz(Host.Pole<GridView>(aktywne, "gridView"), r => ((ProcesWindykacji)r).Id == id);
+            using (var okna = new Okna(Okna.Odpowiedz(DialogResult.Cancel)))
+            {
+                Host.Kliknij(aktywne, "GridDoubleClick");
+                Assert.Contains("TEST/15", okna.Widziane.Single());
+            }
             var okno = Procesy.Okno(id);
             using (new Okna(Okna.Odpowiedz(DialogResult.Yes), Okna.Odpowiedz(DialogResult.OK)))
                 Host.Kliknij(okno, "niesciagalnyUmorzenieButton01_Click");
@@ -76,7 +79,7 @@ namespace Windykacja.Tests
             Assert.True(proces.Zakonczona);
             Assert.Equal(300m, proces.ZakoczonoEtap.Umorzono);
             Assert.Equal(300m, decimal.Parse(Host.Pole<TextEdit>(okno, "umorzonoKwota06").Text));
-            var pk = Pk(proces.PrzedsadoweWezwanieDoZaplatyEtap.IdPkUmorzenie);
+            var pk = Procesy.Pk(proces.PrzedsadoweWezwanieDoZaplatyEtap.IdPkUmorzenie);
             Assert.Equal("PKWIN/UM", pk.Definicja.Symbol);
             Assert.Equal(proces.PrzedsadoweWezwanieDoZaplatyEtap.NumerPkZUmorzenie, pk.Numer.NumerPelny);
             Assert.DoesNotContain(Host.Pole<GridControl>(Widoki.Pokaz(new GridPorcesyAktywne()), "grid").DataSource as IEnumerable<ProcesWindykacji>, p => p.Id == id);
