@@ -57,6 +57,22 @@ namespace ModułWindykacja.Forms
         /// <summary>Acts on the ticked documents; false keeps the dialog open.</summary>
         protected abstract bool Zatwierdz(List<DokumentWybor> wybrane);
 
+        /// <summary>Links the ticked documents to the process (active) and saves each link.</summary>
+        protected static void Podepnij(ProcesWindykacji proces, List<DokumentWybor> wybrane, NHibernate.ISession session)
+        {
+            foreach (var dok in wybrane)
+            {
+                var link = new ProcesRozrachunek
+                {
+                    ProcesWindykacji = proces,
+                    RozrachumekWind = RozrachumekWind.SGetById<RozrachumekWind>(dok.Id, session) ?? throw new InvalidOperationException($"Brak dokumentu {dok.Numer} w indeksie rozrachunków."),
+                    Aktywny = true
+                };
+                proces.ProcesRozrachunek.Add(link);
+                link.Save(session);
+            }
+        }
+
         private void okButton_Click(object sender, EventArgs e)
         {
             var wybrane = (Dokumenty ?? new List<DokumentWybor>()).Where(x => x.Wybrany).ToList();
@@ -166,17 +182,7 @@ namespace ModułWindykacja.Forms
                 proces.Save(s);
                 // The number follows the process's id: WIN/<id>/<year of start>.
                 proces.NumerPelny = $"WIN/{proces.Id}/{DateTime.Today.Year}";
-                foreach (var dok in wybrane)
-                {
-                    var link = new ProcesRozrachunek
-                    {
-                        ProcesWindykacji = proces,
-                        RozrachumekWind = RozrachumekWind.SGetById<RozrachumekWind>(dok.Id, s) ?? throw new InvalidOperationException($"Brak dokumentu {dok.Numer} w indeksie rozrachunków."),
-                        Aktywny = true
-                    };
-                    proces.ProcesRozrachunek.Add(link);
-                    link.Save(s);
-                }
+                Podepnij(proces, wybrane, s);
                 var etap = EtapyWindykacjiEnum.PrzedsadoweWezwanieDoZaplaty;
                 proces.EtapyProcesu.Add(new EtapyProcesu { ProcesWindykacji = proces, Etap = etap, Nazwa = Enums.StringValueOf(etap), Data = DateTime.Now, Kwota = suma });
                 proces.Save(s);

@@ -26,17 +26,7 @@ namespace ModułWindykacja.Forms.Tools
 
         protected override bool Zatwierdz(List<DokumentWybor> wybrane)
         {
-            foreach (var dok in wybrane)
-            {
-                var link = new ProcesRozrachunek
-                {
-                    ProcesWindykacji = _proces,
-                    RozrachumekWind = RozrachumekWind.SGetById<RozrachumekWind>(dok.Id, _session) ?? throw new InvalidOperationException($"Brak dokumentu {dok.Numer} w indeksie rozrachunków."),
-                    Aktywny = true
-                };
-                _proces.ProcesRozrachunek.Add(link);
-                link.Save(_session);
-            }
+            Podepnij(_proces, wybrane, _session);
             _proces.Save(_session);
             return true;
         }
