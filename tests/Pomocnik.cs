@@ -130,11 +130,12 @@ namespace Windykacja.Tests
             {
                 var r = ModelBase.SGetById<RozrachumekWind>(id, s);
                 p.ProcesRozrachunek.Add(new ProcesRozrachunek { ProcesWindykacji = p, RozrachumekWind = r, Aktywny = true });
-                p.KwotaRazem += r.DoRozliczenia;
+                p.KwotaRazem += r.Kwota;
+                p.KwotaSplacona += r.Kwota - r.DoRozliczenia;
             }
-            p.KwotaNaStartProcesu = p.KwotaRazem;
+            p.KwotaNaStartProcesu = p.KworaPozostala;
             foreach (var e in etapy)
-                p.EtapyProcesu.Add(new EtapyProcesu { ProcesWindykacji = p, Etap = e, Nazwa = Enums.StringValueOf(e), Data = DateTime.Today, Kwota = p.KwotaRazem });
+                p.EtapyProcesu.Add(new EtapyProcesu { ProcesWindykacji = p, Etap = e, Nazwa = Enums.StringValueOf(e), Data = DateTime.Today, Kwota = p.KwotaNaStartProcesu });
             p.Save(s);
             return p.Id;
         }

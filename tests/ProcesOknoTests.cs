@@ -71,12 +71,16 @@ namespace Windykacja.Tests
                 Okna.Nacisnij(f, "okButton");
                 return DialogResult.None;
             });
-            // The total counts each linked document's whole amount: 100 + 200.
+            // The total counts each linked document's whole amount: 100 + 200, with 30 paid.
             Assert.Equal(300m, Procesy.Wczytaj(id).KwotaRazem);
+            Assert.Equal(270m, decimal.Parse(Host.Pole<TextEdit>(okno, "kwotaPozostaloEdit").Text));
             var widok = Host.Pole<GridView>(okno, "gridRozrachunkiView");
             Widoki.Wybierz(widok, r => ((RozrachumekWind)r).Numer == "FV/M1");
             Otworz(okno, "dodajUsunDokumentDoProcesuButton_Click", Okna.Odpowiedz(DialogResult.Yes));
-            Assert.Equal(200m, Procesy.Wczytaj(id).KwotaRazem);
+            // Unlinked, the paid document takes its payment along, and a window opened later reads that.
+            Assert.Equal(200m, Procesy.Wczytaj(id).KworaPozostala);
+            Assert.Equal(200m, decimal.Parse(Host.Pole<TextEdit>(okno, "kwotaRazemEdit").Text));
+            Assert.Equal(0m, decimal.Parse(Host.Pole<TextEdit>(okno, "kwotaSplaconoEdit").Text));
             var styl = new DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs(widok.FocusedRowHandle);
             okno.GetType().GetMethod("gridRozrachunkiView_RowStyle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(okno, new object[] { widok, styl });
             Assert.Equal(System.Drawing.Color.Red, styl.Appearance.ForeColor);
@@ -88,7 +92,9 @@ namespace Windykacja.Tests
             int id = Procesy.Nowy(16, new[] { 3016 }, DoEtapu5);
             var okno = Procesy.Okno(id);
             Host.Kliknij(okno, "simpleButton1_Click");
-            Assert.Equal(50m, okno.Proces.PrzekazanieDoKomornikaEtap.WplatyKomorniczeNaleznoscGlowna);
+            var etapy = Host.Pole<GridView>(okno, "gridView2");
+            Widoki.Wybierz(etapy, r => r == okno.Proces.PrzekazanieDoKomornikaEtap);
+            Assert.Equal(50m, etapy.GetRowCellValue(etapy.FocusedRowHandle, etapy.Columns["WplatyKomorniczeNaleznoscGlowna"]));
             Otworz(okno, "niesciagalnyUmorzenieButton05_Click", Okna.Odpowiedz(DialogResult.Yes), Okna.Odpowiedz(DialogResult.OK));
             var proces = Procesy.Wczytaj(id);
             Assert.True(proces.Zakonczona);
@@ -167,6 +173,10 @@ namespace Windykacja.Tests
             var zmiana = Procesy.Pk(proces.NakazNiePrawomocnyEtap.IdPkZmianaKwoty);
             Assert.Equal(250m, zmiana.Platnosci.Single().Kwota.Value);
             Assert.Equal(900m, proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty);
+            Assert.Equal(900m, decimal.Parse(Host.Pole<TextEdit>(okno, "kwotaZasadzona03").Text));
+            Assert.Equal(zmiana.Numer.NumerPelny, Host.Pole<TextEdit>(okno, "numerPkZmianaKwoty03").Text);
+            Assert.False(Host.Pole<SimpleButton>(okno, "generujPkZmianaKwotyButton03").Enabled);
+            Assert.True(Host.Pole<SimpleButton>(okno, "otworzPkZmianaKwotyButton03").Enabled);
             // Reopened with OK, the amounts are recalculated from the PKs: 1000 - 250, plus the 150 fee.
             Assert.Contains(zmiana.Numer.NumerPelny, Otworz(okno, "otworzPkZmianaKwotyButton03_Click"));
             Assert.Equal(750m, Procesy.Wczytaj(id).NakazNiePrawomocnyEtap.Kwota);

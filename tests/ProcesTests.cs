@@ -48,7 +48,9 @@ namespace Windykacja.Tests
             }
             var proces = Procesy.Wczytaj(otwarte.Proces.Id);
             Assert.Equal(new[] { "NO/E4", "UGD/E3" }, proces.ProcesRozrachunek.Select(x => x.RozrachumekWind.Numer).OrderBy(x => x));
-            Assert.Equal(455m, proces.KwotaRazem);
+            // Whole amounts 500 + 25, with the 70 already settled on the agreement.
+            Assert.Equal(525m, proces.KwotaRazem);
+            Assert.Equal(455m, proces.KworaPozostala);
             Assert.Equal(E.PrzedsadoweWezwanieDoZaplaty, proces.BiezacyEtap.Etap);
             // Reopened, the customer's row is recalculated without the linked documents, and then refused.
             using (new Okna(Okna.Odpowiedz(DialogResult.OK)))

@@ -73,8 +73,9 @@ public partial class ProcesWindykacjaForm : MitForm
         // Every settlement is summed, so an amount appears once per settlement. An empty list
         // gives 0.
         var suma = d.Sum(x => x.Kwota);
-        // KwotaSplacona is set here but not saved; KwotaRazem is saved in OdswierzKwotaRazem.
+        // KwotaSplacona is saved with the case, so a window opened later starts from it.
         Proces.KwotaSplacona = suma;
+        Proces.Save(Session);
 
         // The five tabs show the same totals, so they are assigned together.
         wplatyZaplacono01.EditValue = 
@@ -94,6 +95,7 @@ public partial class ProcesWindykacjaForm : MitForm
         gridWplaty03.DataSource = d;
         gridWplaty04.DataSource = d;
         gridWplaty05.DataSource = d;
+        RefreshEtapyTab();
     }
 
     private void OdswierzKwotaRazem()

@@ -551,6 +551,7 @@ public partial class ProcesWindykacjaForm : MitForm
     private void simpleButton1_Click(object sender, EventArgs e)
     {
         EtapyProcesu.OdswierzWplatyiKomornika(Proces, _context);
+        RefreshEtapyTab();
     }
 
     private void otworzButton05_Click(object sender, EventArgs e)

@@ -190,6 +190,8 @@ public partial class ProcesWindykacjaForm : MitForm
 		colNumerPkZwiekszenieKwoty = new GridColumn();
 		colNumerPkZUmorzenie = new GridColumn();
 		colUmorzono = new GridColumn();
+		colWplatyKomorniczeNaleznoscGlowna = new GridColumn();
+		colWplatyKomorniczeKosztyDodatkowe = new GridColumn();
 		gridView1 = new GridView();
 		colData2 = new GridColumn();
 		colNumer1 = new GridColumn();
@@ -898,7 +900,7 @@ public partial class ProcesWindykacjaForm : MitForm
 		colAktywny.Visible = true;
 		colAktywny.VisibleIndex = 8;
 		// gridView2
-		gridView2.Columns.AddRange(new GridColumn[] { colNazwa, colData1, colTermin1, colKwota1, colNumerWezwaniaDoZaplaty, colNumerPkZmianaKwoty, colNumerPkZwiekszenieKwoty, colNumerPkZUmorzenie, colUmorzono });
+		gridView2.Columns.AddRange(new GridColumn[] { colNazwa, colData1, colTermin1, colKwota1, colNumerWezwaniaDoZaplaty, colNumerPkZmianaKwoty, colNumerPkZwiekszenieKwoty, colNumerPkZUmorzenie, colUmorzono, colWplatyKomorniczeNaleznoscGlowna, colWplatyKomorniczeKosztyDodatkowe });
 		gridView2.GridControl = gridEtapy;
 		gridView2.OptionsBehavior.Editable = false;
 		// colNazwa
@@ -943,6 +945,16 @@ public partial class ProcesWindykacjaForm : MitForm
 		colUmorzono.FieldName = "Umorzono";
 		colUmorzono.Visible = true;
 		colUmorzono.VisibleIndex = 8;
+		// colWplatyKomorniczeNaleznoscGlowna
+		colWplatyKomorniczeNaleznoscGlowna.Caption = "Wpłaty komornicze - należność główna";
+		colWplatyKomorniczeNaleznoscGlowna.FieldName = "WplatyKomorniczeNaleznoscGlowna";
+		colWplatyKomorniczeNaleznoscGlowna.Visible = true;
+		colWplatyKomorniczeNaleznoscGlowna.VisibleIndex = 9;
+		// colWplatyKomorniczeKosztyDodatkowe
+		colWplatyKomorniczeKosztyDodatkowe.Caption = "Wpłaty komornicze - koszty dodatkowe";
+		colWplatyKomorniczeKosztyDodatkowe.FieldName = "WplatyKomorniczeKosztyDodatkowe";
+		colWplatyKomorniczeKosztyDodatkowe.Visible = true;
+		colWplatyKomorniczeKosztyDodatkowe.VisibleIndex = 10;
 		// gridView1
 		gridView1.Columns.AddRange(new GridColumn[] { colData2, colNumer1, colKwota2, colWplata4 });
 		gridView1.GridControl = gridWplaty01;

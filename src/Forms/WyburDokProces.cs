@@ -177,7 +177,9 @@ namespace ModułWindykacja.Forms
                     NazwaKontrahenta = Kontrahent.Nazwa,
                     DataRozpoczecia = DateTime.Today,
                     KwotaNaStartProcesu = suma,
-                    KwotaRazem = suma
+                    // As the window recalculates them: whole amounts, and what is already settled on them.
+                    KwotaRazem = wybrane.Sum(x => x.Kwota),
+                    KwotaSplacona = wybrane.Sum(x => x.Kwota - x.DoRozliczenia)
                 };
                 proces.Save(s);
                 // The number follows the process's id: WIN/<id>/<year of start>.
