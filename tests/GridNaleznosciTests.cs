@@ -63,13 +63,22 @@ namespace Windykacja.Tests
             Host.Kliknij(g, "zastosujButton_Click");
             Assert.All(Wiersze(g), x => Assert.True(x.Naleznosc.Value > 400m));
             Assert.Contains(Wiersze(g), x => x.Kod == "T011");
-            // On 2026-11-25 FV/A1 is 5 days overdue and FV/B1 is not yet due.
+            Host.Pole<SpinEdit>(g, "kwotaPowyrzej").Text = "1000";
+            Host.Kliknij(g, "zastosujButton_Click");
+            Assert.DoesNotContain(Wiersze(g), x => x.Kod == "T011");
+            // On 2026-11-25 FV/A1 is 5 days overdue, FV/B1 is not yet due, and FV/A4, paid on 2026-12-01 by a
+            // payment that leaves 50 over, is 46 days overdue and whole, while the payment does not count yet.
             Host.Pole<SpinEdit>(g, "kwotaPowyrzej").Text = "0";
             Host.Pole<DateEdit>(g, "dataNaDzien").Text = "2026-11-25";
+            // An emptied day is refused and the last one stays.
+            Host.Pole<DateEdit>(g, "dataNaDzien").Text = "";
             Host.Kliknij(g, "OdswiezButton_ItemClick", null);
             var adam = Wiersze(g).Single(x => x.Kod == "T010");
             Assert.Equal(100m, adam.PrzeterminowaneDo30.Value);
             Assert.Equal(200m, adam.PrzeterminowanePowyżej60.Value);
+            Assert.Equal(150m, adam.PrzeterminowanePowyżej30.Value);
+            Assert.Equal(500m, adam.Naleznosc.Value);
+            Assert.Equal(0m, adam.Zobowiazanie.Value);
         }
 
         [Fact]

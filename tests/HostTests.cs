@@ -59,7 +59,17 @@ namespace Windykacja.Tests
             Assert.Equal(@"C:\App\", Config.GetSciezka(@"file:\C:\App\"));
             Assert.EndsWith("\\", Config.appPath);
             Config.Instance.RefreshKonfigFromDatabase();
+            // A second reload reads the user again from the database, not from the session's cache.
+            using (var c = new Npgsql.NpgsqlConnection(Environment.GetEnvironmentVariable("WINDYKACJA_DB") ?? WindykacjaHost.Program.DomyslnaBaza))
+            using (var cmd = new Npgsql.NpgsqlCommand("UPDATE operators SET name = @name WHERE id = 7", c))
+            {
+                c.Open();
+                cmd.Parameters.AddWithValue("name", "Tester Nowy");
+                cmd.ExecuteNonQuery();
+            }
+            Config.Instance.RefreshKonfigFromDatabase();
             Assert.Equal(7, Config.Instance.User.Id);
+            Assert.Equal("Tester Nowy", Config.Instance.User.Name);
         }
     }
 }

@@ -86,6 +86,12 @@ namespace Windykacja.Tests
             Assert.Equal(proces.PrzedsadoweWezwanieDoZaplatyEtap.NumerPkZUmorzenie, pk.Numer.NumerPelny);
             Assert.DoesNotContain(Host.Pole<GridControl>(Widoki.Pokaz(new GridPorcesyAktywne()), "grid").DataSource as IEnumerable<ProcesWindykacji>, p => p.Id == id);
             Assert.Contains(Host.Pole<GridControl>(Widoki.Pokaz(new GridPorcesyNieaktywney()), "grid").DataSource as IEnumerable<ProcesWindykacji>, p => p.Id == id);
+            // The closed case's documents count again in the collection view, and also when the row is recalculated.
+            var g = Widoki.Pokaz(new GridNaleznosciWindykacja());
+            Widoki.Wybierz(Host.Pole<GridView>(g, "gridView"), r => ((KntNaleznosciInfo)r).Kod == "T015");
+            using (new Okna(Okna.Odpowiedz(DialogResult.OK)))
+                Host.Kliknij(g, "EditButtonItemClick", null);
+            Assert.Equal(300m, ((KntNaleznosciInfo)Host.Pole<GridView>(g, "gridView").GetFocusedRow()).Naleznosc.Value);
         }
 
         [Fact]

@@ -24,6 +24,8 @@ namespace WindykacjaHost
         public static void Main(string[] args)
         {
             Application.EnableVisualStyles();
+            // As the host does for an add-on's handler that throws: the message is shown and the program goes on.
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.GetBaseException().Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             string plik = args.Length > 0 ? args[0] : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-data.xml");
             Login login = Zaloguj(plik);
             Application.Run(new OknoGlowne(login));
@@ -68,13 +70,21 @@ namespace WindykacjaHost
             Controls.Add(zakladki);
         }
 
+        /// <summary>A tab whose view is opened afresh each time the tab is opened, as the host opens a view.</summary>
         private static void Dodaj(TabControl zakladki, string tytul, Func<Control> widok)
         {
             var strona = new TabPage(tytul) { Name = tytul };
+            Otworz(strona, widok);
+            zakladki.TabPages.Add(strona);
+            zakladki.Selected += (s, e) => { if (e.TabPage == strona) Otworz(strona, widok); };
+        }
+
+        private static void Otworz(TabPage strona, Func<Control> widok)
+        {
+            foreach (var stary in strona.Controls.Cast<Control>().ToList()) stary.Dispose();
             Control c = widok();
             c.Dock = DockStyle.Fill;
             strona.Controls.Add(c);
-            zakladki.TabPages.Add(strona);
         }
 
         /// <summary>The host's payments list with the worker actions registered for payments.</summary>

@@ -36,7 +36,7 @@ namespace ModułWindykacja.Class
             {
                 if (JestZobowiazaniem(r.Typ))
                 {
-                    zobowiazanie += r.DoRozliczenia.Value;
+                    if (r.Data <= filtr.Data) zobowiazanie += PozostaloNaDzien(r, filtr.Data);
                     continue;
                 }
                 if (!JestNaleznoscia(r.Typ)) continue;
@@ -44,7 +44,7 @@ namespace ModułWindykacja.Class
                 // bounds them.
                 if (filtr.OkresOd.HasValue && r.Data < filtr.OkresOd.Value) continue;
                 if (r.Data > filtr.OkresDo) continue;
-                var kwota = r.DoRozliczenia.Value;
+                var kwota = PozostaloNaDzien(r, filtr.Data);
                 naleznosc += kwota;
                 var dni = ((DateTime)filtr.Data - (DateTime)r.Termin).Days;
                 if (dni < 1 || kwota <= 0) continue;
@@ -74,6 +74,10 @@ namespace ModułWindykacja.Class
             IloscDokumentow = ilosc;
         }
 
+        /// <summary>What was left of the row on the day: its amount less its settlements dated up to it.</summary>
+        private static decimal PozostaloNaDzien(RozrachunekIdx r, Date dzien) =>
+            r.Kwota.Value - r.Dokument.Rozliczenia.Where(x => x.Data <= dzien).Sum(x => x.KwotaZaplaty.Value);
+
         /// <summary>Debit rows: receivables and the bailiff's charges.</summary>
         public static bool JestNaleznoscia(TypRozrachunku typ) =>
             typ == TypRozrachunku.B || typ == TypRozrachunku.ZaplataDzialaniaKomornika;
@@ -84,8 +88,8 @@ namespace ModułWindykacja.Class
     }
 
     /// <summary>
-    /// The same figures for one customer, read from the host; in collection mode the rows already
-    /// linked to a process are left out.
+    /// The same figures for one customer, read from the host; in collection mode the rows linked
+    /// to a case that is not closed are left out.
     /// </summary>
     public class Nal : NalEx
     {
@@ -96,7 +100,8 @@ namespace ModułWindykacja.Class
         {
             var rows = new SubTable(kasa.RozrachunkiIdx.WgPodmiotDataRozliczenia[kontrahent], new FromTo(filtr.Data + 1, Date.MaxValue)).Cast<RozrachunekIdx>();
             if (!windykacja || processLinks == null) return rows.ToList();
-            var powiazane = new HashSet<int>(processLinks.Where(x => x.RozrachumekWind != null).Select(x => x.RozrachumekWind.Id));
+            // As the grid's fill: only the documents of cases that are not closed are left out.
+            var powiazane = new HashSet<int>(processLinks.Where(x => x.RozrachumekWind != null && !x.ProcesWindykacji.Zakonczona).Select(x => x.RozrachumekWind.Id));
             return rows.Where(x => !powiazane.Contains(x.ID)).ToList();
         }
     }

@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    /// <summary>The mask is not enforced; a numeric EditMask ("n2") is used as the display format.</summary>
+    /// <summary>The mask is not enforced; a numeric EditMask ("n2") is used as the display format, without digit grouping.</summary>
     public class MaskProperties
     {
         public string EditMask { get; set; }
@@ -167,9 +167,16 @@ namespace DevExpress.XtraEditors
         {
             v = Parse(v);
             if (Equals(_value, v) || (Empty(_value) && Empty(v))) { if (!fromBox) ShowValue(); return; }
+            var old = _value;
             _value = v;
             if (!fromBox) ShowValue();
-            OnEditValueChanged();
+            try { OnEditValueChanged(); }
+            catch (Exception) when (DataBindings.Count > 0)
+            {
+                // The binding refused the text (it can't parse it back): the old value stays, as in the suite's editors.
+                _value = old;
+                if (!fromBox) ShowValue();
+            }
         }
 
         protected virtual void OnEditValueChanged()
@@ -197,11 +204,22 @@ namespace DevExpress.XtraEditors
         protected TextEdit(RepositoryItemTextEdit p, Control box) : base(p, box) { }
         public RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)Props;
 
+        /// <summary>The current culture without digit grouping, so a masked number's text parses back.</summary>
+        private static IFormatProvider BezGrup
+        {
+            get
+            {
+                var c = (CultureInfo)CultureInfo.CurrentCulture.Clone();
+                c.NumberFormat.NumberGroupSeparator = "";
+                return c;
+            }
+        }
+
         protected override string Format(object v)
         {
             var m = ((RepositoryItemTextEdit)Props).Mask.EditMask;
             if (!string.IsNullOrEmpty(m) && v is IFormattable f && !(v is DateTime))
-                try { return f.ToString(m, CultureInfo.CurrentCulture); } catch (FormatException) { }
+                try { return f.ToString(m, BezGrup); } catch (FormatException) { }
             return base.Format(v);
         }
     }

@@ -52,7 +52,15 @@ public abstract class ModelBase
 
     public static T SGetById<T>(int id, ISession session) where T : ModelBase => session.Get<T>(id);
 
-    public static T GetById<T>(int id, ISession session) where T : ModelBase => session.Get<T>(id);
+    /// <summary>
+    /// The row as the database holds it now: a copy the session already holds is read again.
+    /// </summary>
+    public static T GetById<T>(int id, ISession session) where T : ModelBase
+    {
+        var row = session.Get<T>(id);
+        if (row != null) session.Refresh(row);
+        return row;
+    }
 
     public static List<T> LoadAll<T>(ISession session) where T : ModelBase => session.Query<T>().ToList();
 }
