@@ -70,12 +70,12 @@ namespace WindykacjaHost
             Controls.Add(zakladki);
         }
 
-        /// <summary>A tab whose view is opened afresh each time the tab is opened, as the host opens a view.</summary>
+        /// <summary>A tab whose view is opened afresh each time the tab is opened, as the host opens a view; the first tab opens at once.</summary>
         private static void Dodaj(TabControl zakladki, string tytul, Func<Control> widok)
         {
             var strona = new TabPage(tytul) { Name = tytul };
-            Otworz(strona, widok);
             zakladki.TabPages.Add(strona);
+            if (zakladki.TabPages.Count == 1) Otworz(strona, widok);
             zakladki.Selected += (s, e) => { if (e.TabPage == strona) Otworz(strona, widok); };
         }
 
