@@ -131,18 +131,31 @@ namespace Windykacja.Tests
         public void Raport_wg_ilosci_dokumentow_pokazuje_kontrahentow_od_liczby()
         {
             var g = NowyGrid();
-            using (new Okna(f =>
+            string Raport(string ilosc, bool rowna)
             {
-                Host.Pole<SpinEdit>(f, "iloscSpin").Text = "3";
-                Okna.Nacisnij(f, "okButton");
-                return DialogResult.None;
-            }))
-                Host.Kliknij(g, "WgIloscDokRaportButton_ItemClick", null);
-            var podglad = Application.OpenForms.Cast<Form>().Last(f => f.Name == "ReportPreviewForm");
-            var tekst = Okna.Tekst(podglad);
-            podglad.Close();
+                using (new Okna(f =>
+                {
+                    Host.Pole<SpinEdit>(f, "iloscSpin").Text = ilosc;
+                    Host.Pole<CheckEdit>(f, "rownaCheck").Checked = rowna;
+                    Okna.Nacisnij(f, "okButton");
+                    return DialogResult.None;
+                }))
+                    Host.Kliknij(g, "WgIloscDokRaportButton_ItemClick", null);
+                var podglad = Application.OpenForms.Cast<Form>().Last(f => f.Name == "ReportPreviewForm");
+                var tekst = Okna.Tekst(podglad);
+                podglad.Close();
+                return tekst;
+            }
+            var tekst = Raport("3", false);
             Assert.Contains("Adam Dłużnik", tekst);
             Assert.DoesNotContain("Ewa Komornicza", tekst);
+            tekst = Raport("1", true);
+            Assert.DoesNotContain("Adam Dłużnik", tekst);
+            Assert.Contains("Halina Odroczona", tekst);
+            // Closing the host's window disposes the view, and with it the view's database session.
+            var sesja = Host.Pole<NHibernate.ISession>(g, "_session");
+            g.FindForm().Dispose();
+            Assert.False(sesja.IsOpen);
         }
     }
 }

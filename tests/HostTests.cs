@@ -30,11 +30,15 @@ namespace Windykacja.Tests
         {
             var egzekucja = Wplata(4003, Okna.Odpowiedz(DialogResult.OK));
             Assert.Contains("PKWIN/ZAPK/E", egzekucja);
-            // The description over 80 characters is cut to its first 79.
+            // The description over 80 characters is cut to its first 80.
             const string opis = "Egzekucja komornicza z wynagrodzenia dłużnika za miesiąc październik dwa tysiące dwudziestego szóstego roku";
-            Assert.Contains("Opis:" + opis.Substring(0, 79) + " ", egzekucja);
-            Assert.DoesNotContain(opis.Substring(0, 80), egzekucja);
+            Assert.Contains("Opis:" + opis.Substring(0, 80) + " ", egzekucja);
+            Assert.DoesNotContain(opis.Substring(0, 82), egzekucja);
             Assert.Contains("PKWIN/ZAPS", Wplata(4006, Okna.Odpowiedz(DialogResult.OK)));
+            // Marked for both: a bailiff document and a court document of its own.
+            Wplata(4004, Okna.Odpowiedz(DialogResult.OK));
+            var dokumenty = Soneta.Core.CoreModule.GetInstance(Host.Login.CreateSession(false, false)).DokEwidencja.OfType<Soneta.Ksiega.PKEwidencja>().Where(d => d.NumerDokumentu == "KW/Z/2");
+            Assert.Equal(new[] { "PKWIN/ZAPK/Z", "PKWIN/ZAPS" }, dokumenty.Select(d => d.Definicja.Symbol));
             Assert.Equal("", Wplata(4007));
             Assert.Contains("Nie można wygenerować dokumentu PK", Wplata(4009, Okna.Odpowiedz(DialogResult.OK)));
             Assert.Contains("Szczeguły", Wplata(4008, Okna.Odpowiedz(DialogResult.OK)));

@@ -177,11 +177,12 @@ namespace Windykacja.Tests
             Assert.Equal(zmiana.Numer.NumerPelny, Host.Pole<TextEdit>(okno, "numerPkZmianaKwoty03").Text);
             Assert.False(Host.Pole<SimpleButton>(okno, "generujPkZmianaKwotyButton03").Enabled);
             Assert.True(Host.Pole<SimpleButton>(okno, "otworzPkZmianaKwotyButton03").Enabled);
-            // Reopened with OK, the amounts are recalculated from the PKs: 1000 - 250, plus the 150 fee.
+            // Reopened with OK, the amounts are recalculated from the PKs on the base the PK was made from:
+            // 1150 left - 250 keeps 900 awarded, plus the 150 fee.
             Assert.Contains(zmiana.Numer.NumerPelny, Otworz(okno, "otworzPkZmianaKwotyButton03_Click"));
-            Assert.Equal(750m, Procesy.Wczytaj(id).NakazNiePrawomocnyEtap.Kwota);
+            Assert.Equal(900m, Procesy.Wczytaj(id).NakazNiePrawomocnyEtap.Kwota);
             Otworz(okno, "otworzPKZwiekszeniaButton03_Click");
-            Assert.Equal(900m, Procesy.Wczytaj(id).NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty);
+            Assert.Equal(1050m, Procesy.Wczytaj(id).NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty);
             Assert.Contains(zmiana.Numer.NumerPelny, Otworz(okno, "pkZmniejszenieKwotyNakazaPkButton_Click"));
             Assert.Contains("PKWIN/NAL", Otworz(okno, "pkDodatkoweOplatyOtworzButton_Click"));
         }

@@ -77,8 +77,8 @@ namespace ModułWindykacja.Forms
         {
             gridSource = new List<DokumentDrukowanieDto>();
             // The enova lookups use a fresh read-only session built from the login, separate from
-            // the NHibernate Session that loads the case's settlements.
-            var _session = Context.Login.CreateSession(false, false);
+            // the NHibernate Session that loads the case's settlements; it is closed when the list is built.
+            using var _session = Context.Login.CreateSession(false, false);
             var Module = KasaModule.GetInstance(_session);
             CRMModule.GetInstance(_session);
             HandelModule.GetInstance(_session);

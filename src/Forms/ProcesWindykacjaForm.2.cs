@@ -41,8 +41,9 @@ public partial class ProcesWindykacjaForm : MitForm
         gridEtapy.DataSource = Proces.EtapyProcesu;
         
         // Payment data is read through a separate session from the login context, not through the
-        // form's NHibernate Session.
-        var kasaModule = KasaModule.GetInstance(_context.Login.CreateSession(false, false));
+        // form's NHibernate Session; it is closed when the refresh ends.
+        using var kasaSession = _context.Login.CreateSession(false, false);
+        var kasaModule = KasaModule.GetInstance(kasaSession);
         var d = new List<WplataDto>();
         foreach (RozrachumekWind item in dokumenty)
         {

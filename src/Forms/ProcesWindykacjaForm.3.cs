@@ -57,8 +57,9 @@ namespace ModułWindykacja.Forms
 
             // A second session is opened here. The Kasa and CRM lookups below read through it,
             // while the settlements and other bound data come from Session. Reads through
-            // newSession can therefore differ from what Session sees for the same rows.
-            Session newSession = _context.Login.CreateSession(false, false);
+            // newSession can therefore differ from what Session sees for the same rows. It is closed
+            // when Initialize ends.
+            using Session newSession = _context.Login.CreateSession(false, false);
 
             var soKasaModule = KasaModule.GetInstance(newSession);
             var soCrmModule = Soneta.CRM.CRMModule.GetInstance(newSession);

@@ -40,7 +40,7 @@ public partial class ProcesWindykacjaForm : MitForm
         try
         {
             splashScreenManager.ShowWaitForm();
-            var ss = _context.Login.CreateSession(false, false);
+            using var ss = _context.Login.CreateSession(false, false);
             var crm = Soneta.CRM.CRMModule.GetInstance(ss);
             var kasa = KasaModule.GetInstance(ss);
             var kon = crm.Kontrahenci[Proces.IdKontrahenta];
@@ -152,7 +152,7 @@ public partial class ProcesWindykacjaForm : MitForm
             // Ensures the NHibernate connector points at the same database as the current enova
             // login before a session is opened.
             DataConnector.GetConnectionDatabase((SqlDatabase)_context.Login.Database);
-            var nSession = DataConnector.Instance.OpenSession();
+            using var nSession = DataConnector.Instance.OpenSession();
             List<Licznik> licznik = new List<Licznik>();
 
             licznik = nSession.Query<KontrahentLicznik>()
@@ -176,8 +176,8 @@ public partial class ProcesWindykacjaForm : MitForm
         }
         finally
         {
-            // The preview is built in finally, so it opens even after an exception; the wait form
-            // is closed in catch on failure and only here on success, so it is never closed twice.
+            // The wait form is closed in catch on failure and only here on success, so it is never
+            // closed twice; the preview below opens only on success.
             if (!error)
             {
                 splashScreenManager.CloseWaitForm();
@@ -185,16 +185,13 @@ public partial class ProcesWindykacjaForm : MitForm
 
             #region Wydruk
 
-            // If the session could not be created or the settlement loop threw, DokumentyUgody may
-            // still hold the list from an earlier run or be unset, so the choice of report rests
-            // on whatever Proces held before this click.
-            if (Proces.DokumentyUgody.Count > 0)
+            if (!error && Proces.DokumentyUgody.Count > 0)
             {
                 new ReportPrintTool(new ZestawienieDoKancerariiUgd
                     { DataSource = dane, RequestParameters = false, PaperKind = DXPaperKind.A4, Landscape = false })
                     .ShowPreview();
             }
-            else
+            else if (!error)
             {
                 new ReportPrintTool(new ZestawienieDoKancerarii
                     { DataSource = dane, RequestParameters = false, PaperKind = DXPaperKind.A4, Landscape = false })
@@ -451,10 +448,10 @@ public partial class ProcesWindykacjaForm : MitForm
             var wartoscSkalka = Proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty -
             Proces.NakazNiePrawomocnyEtap.Kwota;
 
-            // The ordered amount is recomputed from the starting amount less the liabilities now
-            // on the PK, so edits made in the opened form are picked up; for example 1500 start
-            // and 300 liabilities give 1200.
-            Proces.NakazNiePrawomocnyEtap.Kwota = Proces.KwotaNaStartProcesu - kwotaPlatnosci;
+            // The ordered amount is recomputed from the remaining amount less the liabilities now
+            // on the PK, the same base the PK was generated from, so edits made in the opened form
+            // are picked up; for example 1500 remaining and 300 liabilities give 1200.
+            Proces.NakazNiePrawomocnyEtap.Kwota = Proces.KworaPozostala - kwotaPlatnosci;
             Proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty = Proces.NakazNiePrawomocnyEtap.Kwota + wartoscSkalka;
             Proces.Save(this.Session);
             OdswierzKwotaRazem();

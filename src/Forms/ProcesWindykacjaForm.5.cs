@@ -248,6 +248,8 @@ namespace ModułWindykacja.Forms
                 splashScreenManager.CloseWaitForm();
 
                 XtraMessageBox.Show(string.Format("Szczeguły: {0}", ex.Message), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // The note is not opened, so its session is closed here.
+                NowaSesja3.Dispose();
                 // The finally block still runs after this return, so OdswierzWplaty is called on
                 // the error path too.
                 return;
@@ -437,7 +439,8 @@ namespace ModułWindykacja.Forms
             {
                 if (Proces.NakazNiePrawomocnyEtap.IdPkZmianaKwoty != Guid.Empty)
                 {
-                    var platnosciKom = ((PKEwidencja)CoreModule.GetInstance(_context.Login.CreateSession(false,false).Session).DokEwidencja[Proces.NakazNiePrawomocnyEtap.IdPkZmianaKwoty])
+                    using var sesja = _context.Login.CreateSession(false, false);
+                    var platnosciKom = ((PKEwidencja)CoreModule.GetInstance(sesja.Session).DokEwidencja[Proces.NakazNiePrawomocnyEtap.IdPkZmianaKwoty])
                         .Platnosci.Cast<Platnosc>().Where(item => item.Typ == TypRozrachunku.ZaplataDzialaniaKomornika).Select(item => ((PlatnoscRow)item).Kwota.Value).Sum();
 
                     nowyEtap.Umorzono = platnosciKom;
@@ -563,7 +566,7 @@ namespace ModułWindykacja.Forms
                 splashScreenManager.CloseWaitForm();
 
                 XtraMessageBox.Show(string.Format("Szczeguły: {0}", ex.Message), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
+                NowaSesja3.Dispose();
 
             }
             finally

@@ -100,8 +100,8 @@ namespace ModułWindykacja.Grids
         {
             _gridSource.Clear();
             // A new business session is created on every refresh, so the data read here reflects
-            // the state at the moment Refresh is pressed.
-            Session session = _contex.Login.CreateSession(false, false);
+            // the state at the moment Refresh is pressed. It is closed when the grid is filled.
+            using Session session = _contex.Login.CreateSession(false, false);
             var crm = CRMModule.GetInstance(session);
             var soneta = KasaModule.GetInstance(session);
             // Blocked customers are excluded before any receivable is computed, so they never show
@@ -209,7 +209,7 @@ namespace ModułWindykacja.Grids
                 {
                     return;
                 }
-                Session session = _contex.Login.CreateSession(false, false);
+                using Session session = _contex.Login.CreateSession(false, false);
                 var kontrahent = CRMModule.GetInstance(session).Kontrahenci[item.IdKnt];
                 var result = FormManager.OpenForm(new Soneta.Business.Forms.ObjectNavigator(kontrahent, session, Context.Empty.Clone(session)));
                 var soneta = KasaModule.GetInstance(session);
@@ -304,7 +304,7 @@ namespace ModułWindykacja.Grids
             {
                 if (item != null)
                 {
-                    Session session = _contex.Login.CreateSession(false, false);
+                    using Session session = _contex.Login.CreateSession(false, false);
                     var soneta = KasaModule.GetInstance(session);
                     var kontrahent = CRMModule.GetInstance(session).Kontrahenci[item.IdKnt];
                     var result = FormManager.OpenForm(new Soneta.Business.Forms.ObjectNavigator(kontrahent, session, Context.Empty.Clone(session)));
@@ -339,10 +339,10 @@ namespace ModułWindykacja.Grids
         }
 
         /// <summary>
-        /// This closes the NHibernate session owned by this view. Any use of _session after this
-        /// point will fail.
+        /// This closes the NHibernate session owned by this view; Dispose(bool) runs it when the view
+        /// is disposed. Any use of _session after this point will fail.
         /// </summary>
-        public void Dispose()
+        private void ZamknijSesje()
         {
             _ustawienia = null;
             _session.Clear();
@@ -387,9 +387,9 @@ namespace ModułWindykacja.Grids
                     new ProcesWindykacjaForm(window.ProcesWindykacji.Id,_contex).ShowDialog();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                return;
+                XtraMessageBox.Show($"Błąd szczegóły: {ex.Message} ");
             }
 
         }
@@ -402,9 +402,9 @@ namespace ModułWindykacja.Grids
             IloscDokumentowForm form = new IloscDokumentowForm(miejscowosci); 
             if (form.ShowDialog() == DialogResult.OK)
             {
-                // The report always takes customers whose document count is at least the entered
-                // number. The rowna flag changes only the title text, not this filter.
-                var wynik = _gridSource.Where(x=>x.IloscDokumentow >= form.iloscDokumentow);
+                // The report takes customers whose document count equals the entered number when
+                // rowna is set, and at least that number otherwise, as its title says.
+                var wynik = _gridSource.Where(x => form.rowna ? x.IloscDokumentow == form.iloscDokumentow : x.IloscDokumentow >= form.iloscDokumentow);
                 var report = new WgIlosciPrzeterminowanychDokumentow
                 {
                     RequestParameters = false,
@@ -500,6 +500,10 @@ namespace ModułWindykacja.Grids
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && _session.IsOpen)
+            {
+                ZamknijSesje();
             }
             base.Dispose(disposing);
         }

@@ -38,13 +38,14 @@ namespace ModułWindykacja.Worker
         [Action("Generuj przeksiegowanie", Mode = ActionMode.SingleSession, Target = ActionTarget.ToolbarWithText)]
         public void ToDo()
         {
+            bool submited = false;
+            Soneta.Business.Session tempSession = null;
             try
             {
-                bool submited = false;
                 PKEwidencja dokument = new PKEwidencja();
                 // A separate session, so the new document is saved apart from the payment's own
-                // session.
-                Soneta.Business.Session tempSession = Context.Login.CreateSession(false, false);
+                // session. It stays open only for the document form it is handed to.
+                tempSession = Context.Login.CreateSession(false, false);
                 CoreModule module = CoreModule.GetInstance(tempSession);
 
                 //Oznaczone jako komornik
@@ -85,9 +86,8 @@ namespace ModułWindykacja.Worker
                             dokument.DataEwidencji = Date.Today;
                             dokument.Wartosc = Wpłata.Wartość;
                             dokument.NumerDokumentu = Wpłata.NumerDokumentu;
-                            // Descriptions over 80 characters are cut to their first 79, so 100
-                            // becomes 79; exactly 80 stays as is.
-                            dokument.Opis = Wpłata.Opis.Length > 80 ? Wpłata.Opis.Substring(0, 79) : Wpłata.Opis;
+                            // Descriptions over 80 characters are cut to their first 80.
+                            dokument.Opis = Wpłata.Opis.Length > 80 ? Wpłata.Opis.Substring(0, 80) : Wpłata.Opis;
                             // Commit applies the changes in the session; Save below writes them.
                             trans.Commit();
                         }
@@ -97,6 +97,8 @@ namespace ModułWindykacja.Worker
                     //Oznaczone jako Sąd
                     if (bool.Parse(Wpłata.Features["SĄD"].ToString()))
                     {
+                        // A payment marked for both gets a court document of its own.
+                        dokument = new PKEwidencja();
                         using (ITransaction trans = tempSession.Logout(true))
                         {
                             module.DokEwidencja.AddRow(dokument);
@@ -104,7 +106,7 @@ namespace ModułWindykacja.Worker
                             dokument.DataEwidencji = Date.Today;
                             dokument.Wartosc = Wpłata.Wartość;
                             dokument.NumerDokumentu = Wpłata.NumerDokumentu;
-                            dokument.Opis = Wpłata.Opis.Length > 80 ? Wpłata.Opis.Substring(0, 79) : Wpłata.Opis;
+                            dokument.Opis = Wpłata.Opis.Length > 80 ? Wpłata.Opis.Substring(0, 80) : Wpłata.Opis;
                             trans.Commit();
                         }
                         tempSession.Save();
@@ -126,6 +128,11 @@ namespace ModułWindykacja.Worker
                 XtraMessageBox.Show(
                     string.Format("Szczeguły: {0}", ex.Message),
                     "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (!submited)
+                    tempSession?.Dispose();
             }
         }
     }

@@ -89,7 +89,8 @@ namespace Soneta.Business
 
     /// <summary>
     /// A working session of a login. Rows added inside Logout(true) are applied on Commit and kept in the
-    /// login's store on Save, which also writes the settlement index and operators to the login's database.
+    /// login's store on Save, which also writes the settlement index and operators to the login's database;
+    /// Dispose drops what was not saved.
     /// </summary>
     /// <summary>Gives a session its Session member (a class cannot declare a member named like itself).</summary>
     public abstract class SessionBase
@@ -97,7 +98,7 @@ namespace Soneta.Business
         public Session Session => (Session)this;
     }
 
-    public class Session : SessionBase, IServiceProvider
+    public class Session : SessionBase, IServiceProvider, IDisposable
     {
         internal readonly List<Row> Added = new List<Row>();
         internal Transaction Open;
@@ -124,6 +125,12 @@ namespace Soneta.Business
         }
 
         public object GetService(Type serviceType) => serviceType == typeof(IReportService) ? new ReportService() : null;
+
+        public void Dispose()
+        {
+            Open?.Dispose();
+            Added.Clear();
+        }
     }
 
     /// <summary>The login and session an add-on's folder, view or worker works in.</summary>
