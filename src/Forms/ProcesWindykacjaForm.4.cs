@@ -177,28 +177,28 @@ public partial class ProcesWindykacjaForm : MitForm
         finally
         {
             // The wait form is closed in catch on failure and only here on success, so it is never
-            // closed twice; the preview below opens only on success.
+            // closed twice; the preview opens only on success.
             if (!error)
             {
                 splashScreenManager.CloseWaitForm();
-            }
 
-            #region Wydruk
+                #region Wydruk
 
-            if (!error && Proces.DokumentyUgody.Count > 0)
-            {
-                new ReportPrintTool(new ZestawienieDoKancerariiUgd
-                    { DataSource = dane, RequestParameters = false, PaperKind = DXPaperKind.A4, Landscape = false })
-                    .ShowPreview();
-            }
-            else if (!error)
-            {
-                new ReportPrintTool(new ZestawienieDoKancerarii
-                    { DataSource = dane, RequestParameters = false, PaperKind = DXPaperKind.A4, Landscape = false })
-                    .ShowPreview();
-            }
+                if (Proces.DokumentyUgody.Count > 0)
+                {
+                    new ReportPrintTool(new ZestawienieDoKancerariiUgd
+                        { DataSource = dane, RequestParameters = false, PaperKind = DXPaperKind.A4, Landscape = false })
+                        .ShowPreview();
+                }
+                else
+                {
+                    new ReportPrintTool(new ZestawienieDoKancerarii
+                        { DataSource = dane, RequestParameters = false, PaperKind = DXPaperKind.A4, Landscape = false })
+                        .ShowPreview();
+                }
 
-            #endregion
+                #endregion
+            }
         }
     }
 
