@@ -68,9 +68,7 @@ namespace ModułWindykacja.Forms
 
             foreach (var rozrachunek in rozrachunki)
             {
-                // The Kasa index is keyed by the settlement Id. The casts below assume the index
-                // returns a RozrachunekIdxRow and that each settlement (rozliczenie) is a
-                // RozliczenieSPRow. Any other row type throws InvalidCastException.
+                // The Kasa index is keyed by the settlement Id.
                 var view = soKasaModule.RozrachunkiIdx[rozrachunek.Id];
                 // FirstOrDefault returns null when the case has no ProcesRozrachunek link for this
                 // settlement, and reading Aktywny on that null throws. Every settlement loaded for
@@ -78,17 +76,17 @@ namespace ModułWindykacja.Forms
                 // active add their payments to the list.
                 if (Proces.ProcesRozrachunek.FirstOrDefault(x => x.ProcesWindykacji.Id == Proces.Id && x.RozrachumekWind.Id == rozrachunek.Id).Aktywny)
                 {
-                    foreach (RozliczenieSP y in ((KasaModule.RozrachunekIdxRow)view).Dokument.Rozliczenia)
+                    foreach (RozliczenieSP y in view.Dokument.Rozliczenia)
                     {
                         var item = new WplataDto();
                         item.Id = y.ID;
                         item.Data = y.Data;
-                        item.Numer = ((KasaModule.RozliczenieSPRow)y).Dokument.NumerDokumentu;
+                        item.Numer = y.Dokument.NumerDokumentu;
                         // KwotaZaplaty.Value takes only the amount, without its currency, so
                         // payments in different currencies are added together as plain numbers in
                         // zaplaconoRazem.
                         item.Kwota = y.KwotaZaplaty.Value;
-                        item.Wplata = ((KasaModule.RozliczenieSPRow)y).Zaplata.NumerDokumentu;
+                        item.Wplata = y.Zaplata.NumerDokumentu;
 
                         wplaty.Add(item);
                     }

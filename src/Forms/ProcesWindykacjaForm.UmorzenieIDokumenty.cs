@@ -125,7 +125,7 @@ namespace ModułWindykacja.Forms
                             // on that note are ignored.
                             if (node.Typ == TypRozrachunku.ZaplataDzialaniaKomornika)
                             {
-                                wplataKom += ((PlatnoscRow)node).Kwota.Value;
+                                wplataKom += node.Kwota.Value;
                             }
                         }
                     }
@@ -441,7 +441,7 @@ namespace ModułWindykacja.Forms
                 {
                     using var sesja = _context.Login.CreateSession(false, false);
                     var platnosciKom = ((PKEwidencja)CoreModule.GetInstance(sesja.Session).DokEwidencja[Proces.NakazNiePrawomocnyEtap.IdPkZmianaKwoty])
-                        .Platnosci.Cast<Platnosc>().Where(item => item.Typ == TypRozrachunku.ZaplataDzialaniaKomornika).Select(item => ((PlatnoscRow)item).Kwota.Value).Sum();
+                        .Platnosci.Cast<Platnosc>().Where(item => item.Typ == TypRozrachunku.ZaplataDzialaniaKomornika).Select(item => item.Kwota.Value).Sum();
 
                     nowyEtap.Umorzono = platnosciKom;
 
@@ -522,7 +522,7 @@ namespace ModułWindykacja.Forms
                             break;
                     }
                     
-                    (nowyDok).DataEwidencji = (Date)DateTime.Parse(formGener.data.EditValue.ToString());
+                    nowyDok.DataEwidencji = DateTime.Parse(formGener.data.EditValue.ToString());
                     // The note value and the receivable amount are both parsed from the same
                     // field, so they always match.
                     nowyDok.Wartosc = Currency.Parse(formGener.kwota.EditValue.ToString());

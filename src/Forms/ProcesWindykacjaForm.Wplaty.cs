@@ -51,18 +51,17 @@ public partial class ProcesWindykacjaForm : MitForm
             // case has no link to this document, and reading Aktywny then throws.
             if (Proces.ProcesRozrachunek.FirstOrDefault(x => x.ProcesWindykacji.Id == Proces.Id && x.RozrachumekWind.Id == item.Id).Aktywny)
             {
-                // The cast assumes the index row for item.Id is a RozrachunekIdxRow; a missing or
-                // different row fails here.
-                var daneDokumentu = (KasaModule.RozrachunekIdxRow)kasaModule.RozrachunkiIdx[item.Id];
+                // A missing index row for item.Id fails here.
+                var daneDokumentu = kasaModule.RozrachunkiIdx[item.Id];
 
                 foreach (RozliczenieSP x in daneDokumentu.Dokument.Rozliczenia)
                 {
                     d.Add(new WplataDto
                     {
                         Id = x.ID,
-                        Data = (DateTime)x.Data,
+                        Data = x.Data,
                         Numer = x.Dokument.NumerDokumentu,
-                        Kwota = (x.KwotaZaplaty.Value),
+                        Kwota = x.KwotaZaplaty.Value,
                         Wplata = x.Zaplata.NumerDokumentu,
                     });
                 }

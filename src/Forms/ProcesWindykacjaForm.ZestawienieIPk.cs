@@ -116,7 +116,7 @@ public partial class ProcesWindykacjaForm : MitForm
                             Wartosc = item.Kwota,
                             Zdnia = item.Data,
                             Termin = item.Termin,
-                            Typ = $"Nota odsetkowa"
+                            Typ = "Nota odsetkowa"
                         });
                         continue;
                     }
@@ -133,7 +133,7 @@ public partial class ProcesWindykacjaForm : MitForm
                         Wartosc = item.Kwota,
                         Zdnia = item.Data,
                         Termin = item.Termin,
-                        Typ = $"Dokumenty"
+                        Typ = "Dokumenty"
                     });
 
                     #endregion
@@ -297,14 +297,14 @@ public partial class ProcesWindykacjaForm : MitForm
                     {
                         if (item.Typ == TypRozrachunku.B)
                         {
-                            kwotaPlatnosci = kwotaPlatnosci + ((KasaModule.PlatnoscRow)item).Kwota.Value;
+                            kwotaPlatnosci = kwotaPlatnosci + item.Kwota.Value;
                         }
                     }
 
                     foreach (var item in pkEwi.Platnosci.Where(x => x.Typ == TypRozrachunku.B))
                     {
                         var idx = kasa.RozrachunkiIdx.WgDokument[item];
-                        var rozrachunek = RozrachumekWind.SGetById<RozrachumekWind>(((KasaModule.RozrachunekIdxRow)idx).ID, this.Session);
+                        var rozrachunek = RozrachumekWind.SGetById<RozrachumekWind>(idx.ID, this.Session);
                         // A settlement already linked to the process is not linked again, so
                         // reopening or repeating the step adds no duplicates.
                         if (Proces.ProcesRozrachunek.Count(x => x.RozrachumekWind == rozrachunek) == 0)
@@ -475,14 +475,14 @@ public partial class ProcesWindykacjaForm : MitForm
             {
                 if (item.Typ == TypRozrachunku.B)
                 {
-                    kwotaPlatnosci = kwotaPlatnosci + ((KasaModule.PlatnoscRow)item).Kwota.Value;
+                    kwotaPlatnosci = kwotaPlatnosci + item.Kwota.Value;
                 }
             }
 
             foreach (var item in pk.Platnosci.Where(x => x.Typ == TypRozrachunku.B))
             {
                 var idx = kasa.RozrachunkiIdx.WgDokument[item];
-                var rozrachunek = RozrachumekWind.SGetById<RozrachumekWind>(((KasaModule.RozrachunekIdxRow)idx).ID, this.Session);
+                var rozrachunek = RozrachumekWind.SGetById<RozrachumekWind>(idx.ID, this.Session);
                 if (Proces.ProcesRozrachunek.Count(x => x.RozrachumekWind == rozrachunek) == 0)
                 {
                     Proces.ProcesRozrachunek.Add(new ProcesRozrachunek
@@ -562,7 +562,7 @@ public partial class ProcesWindykacjaForm : MitForm
 
         var ss = _context.Login.CreateSession(false, false);
         FormManager.OpenForm(new ObjectNavigator(
-            ((KasaModule.RozliczenieSPRow)KasaModule.GetInstance(ss).RozliczeniaSP[zaznaczonWplate.Id]).Dokument, ss,
+            KasaModule.GetInstance(ss).RozliczeniaSP[zaznaczonWplate.Id].Dokument, ss,
             Context.Empty.Clone(ss)));
     }
 }

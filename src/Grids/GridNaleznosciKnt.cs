@@ -368,7 +368,7 @@ namespace ModułWindykacja.Grids
                 }
                 if (focusedRow.Naleznosc <= decimal.Zero)
                 {
-                    XtraMessageBox.Show($"Kontrahent ma należności równe 0 - nie można rozpocząć procesu windykacji!");
+                    XtraMessageBox.Show("Kontrahent ma należności równe 0 - nie można rozpocząć procesu windykacji!");
                     return;
                 }
 

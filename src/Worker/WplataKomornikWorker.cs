@@ -117,7 +117,7 @@ namespace ModułWindykacja.Worker
                     if (submited)
                         FormManager.OpenForm(new ObjectNavigator(dokument, tempSession, Soneta.Business.Context.Empty.Clone(tempSession)), false);
                     else
-                        XtraMessageBox.Show(string.Format("Nie można wygenerować dokumentu PK - sprawdź czy wszystkie cechy są prawidłowo uzupełnione!"), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        XtraMessageBox.Show("Nie można wygenerować dokumentu PK - sprawdź czy wszystkie cechy są prawidłowo uzupełnione!", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
             }
