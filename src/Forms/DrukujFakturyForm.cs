@@ -79,43 +79,42 @@ namespace ModułWindykacja.Forms
             // The enova lookups use a fresh read-only session built from the login, separate from
             // the NHibernate Session that loads the case's settlements; it is closed when the list is built.
             using var _session = Context.Login.CreateSession(false, false);
-            var Module = KasaModule.GetInstance(_session);
+            var kasaModule = KasaModule.GetInstance(_session);
             CRMModule.GetInstance(_session);
             HandelModule.GetInstance(_session);
-            var rozlifczeniowe = RozrachumekWind.LoadAllForProcesWindykacji(Session, _proces);
-            foreach (var item in rozlifczeniowe)
+            var rozrachunki = RozrachumekWind.LoadAllForProcesWindykacji(Session, _proces);
+            foreach (var item in rozrachunki)
             {
                 // Only settlements flagged active on this case's link are listed. FirstOrDefault
                 // returns null when no link matches, so every loaded settlement must have a link
                 // row in ProcesRozrachunek.
                 if (_proces.ProcesRozrachunek.FirstOrDefault(x => x.ProcesWindykacji.Id == _proces.Id && x.RozrachumekWind.Id == item.Id).Aktywny)
                 {
-                    var rozrachunidx = Module.RozrachunkiIdx[item.Id];
+                    var rozrachunekIdx = kasaModule.RozrachunkiIdx[item.Id];
                     // A number containing "UGD" is treated as a settlement agreement. Its
                     // positions are expanded into the documents they settle, instead of listing
                     // the agreement itself.
                     if (item.Numer.Contains("UGD"))
                     {
-                        var dokument = Module.DokRozliczeniowe[rozrachunidx.Dokument.Dokument.ID];
-                        foreach (var uguda in dokument.Pozycje)
+                        var dokument = kasaModule.DokRozliczeniowe[rozrachunekIdx.Dokument.Dokument.ID];
+                        foreach (var pozycja in dokument.Pozycje)
                         {
                             // Rows are de-duplicated by document number across all settlements. An
                             // invoice covered by two agreements, or listed directly and also
                             // through an agreement, appears once, and the first occurrence wins.
-                            var ugudln = gridSource.Count(x => x.Numer == uguda.NumerDokumentu);
-                            if (ugudln == 0)
+                            if (gridSource.Count(x => x.Numer == pozycja.NumerDokumentu) == 0)
                             {
                                 // Termin is filled with the document date, because an agreement
                                 // position carries no separate due date here. The cast throws if
                                 // that date is null.
                                 gridSource.Add(new DokumentDrukowanieDto
                                 {
-                                    Numer = uguda.NumerDokumentu,
-                                    GuidDokumentu = uguda.Dokument.ID,
-                                    Data = (DateTime)uguda.Dokument.Data,
-                                    Termin = (DateTime)uguda.Dokument.Data,
-                                    Kwota = uguda.DokRozliczany.Kwota.Value,
-                                    Pozostało = uguda.DokRozliczany.DoRozliczenia.Value
+                                    Numer = pozycja.NumerDokumentu,
+                                    GuidDokumentu = pozycja.Dokument.ID,
+                                    Data = (DateTime)pozycja.Dokument.Data,
+                                    Termin = (DateTime)pozycja.Dokument.Data,
+                                    Kwota = pozycja.DokRozliczany.Kwota.Value,
+                                    Pozostało = pozycja.DokRozliczany.DoRozliczenia.Value
                                 });
                             }
                         }
@@ -124,13 +123,12 @@ namespace ModułWindykacja.Forms
                     {
                         // A plain settlement is keyed by its own number, and its amounts come from
                         // the collection record rather than the enova document.
-                        var execl = gridSource.Count(x => x.Numer == item.Numer);
-                        if (execl == 0)
+                        if (gridSource.Count(x => x.Numer == item.Numer) == 0)
                         {
                             gridSource.Add(new DokumentDrukowanieDto
                             {
                                 Numer = item.Numer,
-                                GuidDokumentu = rozrachunidx.Dokument.Dokument.ID,
+                                GuidDokumentu = rozrachunekIdx.Dokument.Dokument.ID,
                                 Data = item.Data,
                                 Termin = item.Termin,
                                 Kwota = item.Kwota,
@@ -152,8 +150,8 @@ namespace ModułWindykacja.Forms
             if (gridView1.GetFocusedRow() is not DokumentDrukowanieDto dokument) return;
 
             var _session = Context.Login.CreateSession(false, false);
-            var Module = HandelModule.GetInstance(_session);
-            var CrmModule = KasaModule.GetInstance(_session);
+            var handelModule = HandelModule.GetInstance(_session);
+            var kasaModule = KasaModule.GetInstance(_session);
             // The document kind is guessed from substrings of the number. The sales list is tested
             // first, so a number matching both a sales code and "NO" opens as a sales document. A
             // number matching neither does nothing.
@@ -164,11 +162,11 @@ namespace ModułWindykacja.Forms
             {
                 // The indexer takes the stored document ID and opens it in a fresh session with an
                 // empty context, so the navigator is not tied to this form's data.
-                FormManager.OpenForm(new ObjectNavigator(Module.DokHandlowe[dokument.GuidDokumentu], _session, Context.Empty.Clone(_session)), false);
+                FormManager.OpenForm(new ObjectNavigator(handelModule.DokHandlowe[dokument.GuidDokumentu], _session, Context.Empty.Clone(_session)), false);
             }
             else if (dokument.Numer.Contains("NO"))
             {
-                FormManager.OpenForm(new ObjectNavigator(CrmModule.DokRozliczeniowe[dokument.GuidDokumentu], _session, Context.Empty.Clone(_session)), false);
+                FormManager.OpenForm(new ObjectNavigator(kasaModule.DokRozliczeniowe[dokument.GuidDokumentu], _session, Context.Empty.Clone(_session)), false);
             }
         }
 

@@ -38,10 +38,10 @@ namespace ModułWindykacja.Forms
            
             if (row != null)
             {
-                var NowaSesja3 = _context.Login.CreateSession(false, false);
-                var entity = KasaModule.GetInstance(NowaSesja3.Session);
+                var nowaSesja = _context.Login.CreateSession(false, false);
+                var entity = KasaModule.GetInstance(nowaSesja.Session);
                                
-                FormManager.OpenForm(new ObjectNavigator(entity.RozliczeniaSP[row.Id].Dokument,NowaSesja3,Soneta.Business.Context.Empty.Clone(NowaSesja3)), false);
+                FormManager.OpenForm(new ObjectNavigator(entity.RozliczeniaSP[row.Id].Dokument,nowaSesja,Soneta.Business.Context.Empty.Clone(nowaSesja)), false);
             }
 
         }
@@ -52,10 +52,10 @@ namespace ModułWindykacja.Forms
 
             if (row != null)
             {
-                var NowaSesja3 = _context.Login.CreateSession(false, false);
-                var entity = KasaModule.GetInstance(NowaSesja3.Session);
+                var nowaSesja = _context.Login.CreateSession(false, false);
+                var entity = KasaModule.GetInstance(nowaSesja.Session);
 
-                FormManager.OpenForm(new ObjectNavigator(entity.RozliczeniaSP[row.Id].Dokument, NowaSesja3, Soneta.Business.Context.Empty.Clone(NowaSesja3)), false);
+                FormManager.OpenForm(new ObjectNavigator(entity.RozliczeniaSP[row.Id].Dokument, nowaSesja, Soneta.Business.Context.Empty.Clone(nowaSesja)), false);
             }
         }
 
@@ -65,10 +65,10 @@ namespace ModułWindykacja.Forms
 
             if (row != null)
             {
-                var NowaSesja3 = _context.Login.CreateSession(false, false);
-                var entity = KasaModule.GetInstance(NowaSesja3.Session);
+                var nowaSesja = _context.Login.CreateSession(false, false);
+                var entity = KasaModule.GetInstance(nowaSesja.Session);
 
-                FormManager.OpenForm(new ObjectNavigator(entity.RozliczeniaSP[row.Id].Dokument, NowaSesja3, Soneta.Business.Context.Empty.Clone(NowaSesja3)), false);
+                FormManager.OpenForm(new ObjectNavigator(entity.RozliczeniaSP[row.Id].Dokument, nowaSesja, Soneta.Business.Context.Empty.Clone(nowaSesja)), false);
             }
         }
 
@@ -78,10 +78,10 @@ namespace ModułWindykacja.Forms
 
             if (row != null)
             {
-                var NowaSesja3 = _context.Login.CreateSession(false, false);
-                var entity = KasaModule.GetInstance(NowaSesja3.Session);
+                var nowaSesja = _context.Login.CreateSession(false, false);
+                var entity = KasaModule.GetInstance(nowaSesja.Session);
 
-                FormManager.OpenForm(new ObjectNavigator(entity.RozliczeniaSP[row.Id].Dokument, NowaSesja3, Soneta.Business.Context.Empty.Clone(NowaSesja3)), false);
+                FormManager.OpenForm(new ObjectNavigator(entity.RozliczeniaSP[row.Id].Dokument, nowaSesja, Soneta.Business.Context.Empty.Clone(nowaSesja)), false);
             }
         }
 
@@ -93,20 +93,20 @@ namespace ModułWindykacja.Forms
                 return;
             }
 
-            var NowaSesja3 = _context.Login.CreateSession(false, false);
+            var nowaSesja = _context.Login.CreateSession(false, false);
 
             PKEwidencja nowyDok = new PKEwidencja();
             decimal wplataKom = 0;
 
-            bool success = false;
+            bool isError = false;
             try
             {
                 
                 splashScreenManager.ShowWaitForm();
                
-                KasaModule kasa = KasaModule.GetInstance(NowaSesja3.Session);
-                CoreModule modCore = CoreModule.GetInstance(NowaSesja3.Session);
-                Kontrahent kliet = CRMModule.GetInstance(NowaSesja3.Session).Kontrahenci[Proces.IdKontrahenta];
+                KasaModule kasa = KasaModule.GetInstance(nowaSesja.Session);
+                CoreModule modCore = CoreModule.GetInstance(nowaSesja.Session);
+                Kontrahent klient = CRMModule.GetInstance(nowaSesja.Session).Kontrahenci[Proces.IdKontrahenta];
                 decimal infoUmorzono;
 
 
@@ -134,8 +134,8 @@ namespace ModułWindykacja.Forms
 
                
                 // The note and its liability are added inside one transaction. Commit applies them
-                // to NowaSesja3, and NowaSesja3.Save() below writes them out.
-                using (ITransaction db = NowaSesja3.Logout(true))
+                // to nowaSesja, and nowaSesja.Save() below writes them out.
+                using (ITransaction db = nowaSesja.Logout(true))
                 {
                     modCore.DokEwidencja.AddRow(nowyDok);
 
@@ -149,7 +149,7 @@ namespace ModułWindykacja.Forms
 
                     var zob = new Zobowiazanie(nowyDok);
                     kasa.Platnosci.AddRow(zob);
-                    zob.Podmiot = kliet;
+                    zob.Podmiot = klient;
                     // The written-off liability is the outstanding balance. For example,
                     // KwotaRazem 1000 minus KwotaSplacona 300 gives 700.
                     zob.Kwota = (Proces.KwotaRazem - Proces.KwotaSplacona);
@@ -165,7 +165,7 @@ namespace ModułWindykacja.Forms
                     db.Commit();
                 }
                
-                NowaSesja3.Save();
+                nowaSesja.Save();
 
 
                 var nowyEtap = new Model.Entities.EtapyProcesu
@@ -242,14 +242,13 @@ namespace ModułWindykacja.Forms
             }
             catch (Exception ex)
             {
-                // This flag means "failed", despite its name. Setting it here stops the finally
-                // block from opening the note after an error.
-                success = true;
+                // Setting this flag stops the finally block from opening the note after an error.
+                isError = true;
                 splashScreenManager.CloseWaitForm();
 
                 XtraMessageBox.Show(string.Format("Szczeguły: {0}", ex.Message), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The note is not opened, so its session is closed here.
-                NowaSesja3.Dispose();
+                nowaSesja.Dispose();
                 // The finally block still runs after this return, so OdswierzWplaty is called on
                 // the error path too.
                 return;
@@ -258,9 +257,9 @@ namespace ModułWindykacja.Forms
             {
                 // This branch runs only when no exception was raised. It closes the wait form and
                 // opens the saved note in its own session for review.
-                if (success == false)
+                if (!isError)
                 {
-                    var newNav = new ObjectNavigator(nowyDok, NowaSesja3, Soneta.Business.Context.Empty.Clone(NowaSesja3));
+                    var newNav = new ObjectNavigator(nowyDok, nowaSesja, Soneta.Business.Context.Empty.Clone(nowaSesja));
                     splashScreenManager.CloseWaitForm();
 
                     FormManager.OpenForm(newNav, false);
@@ -303,8 +302,8 @@ namespace ModułWindykacja.Forms
         {
             
             // The client form gets its own session and context, separate from this form's Session.
-            var NowaSesja3 = _context.Login.CreateSession(false, false);
-            var nowyContext = Soneta.Business.Context.Empty.Clone(NowaSesja3);
+            var nowaSesja = _context.Login.CreateSession(false, false);
+            var nowyContext = Soneta.Business.Context.Empty.Clone(nowaSesja);
             var modCrm = CRMModule.GetInstance(nowyContext.Session);
             var modCore = CoreModule.GetInstance(nowyContext.Session);
 
@@ -493,19 +492,19 @@ namespace ModułWindykacja.Forms
             // The combo text selects the document definition. A text other than Egzekucja,
             // Zaliczka or Odsetki leaves Definicja unset.
             var rodzaj = formGener.rodzajCombo.Text;
-            var NowaSesja3 = _context.Login.CreateSession(false, false);
+            var nowaSesja = _context.Login.CreateSession(false, false);
 
             PKEwidencja nowyDok = new PKEwidencja();
 
-            bool success = false;
-            KasaModule kasa = KasaModule.GetInstance(NowaSesja3.Session);
-            CoreModule modCore = CoreModule.GetInstance(NowaSesja3.Session);
-            Kontrahent kliet = CRMModule.GetInstance(NowaSesja3.Session).Kontrahenci[Proces.IdKontrahenta];
+            bool isError = false;
+            KasaModule kasa = KasaModule.GetInstance(nowaSesja.Session);
+            CoreModule modCore = CoreModule.GetInstance(nowaSesja.Session);
+            Kontrahent klient = CRMModule.GetInstance(nowaSesja.Session).Kontrahenci[Proces.IdKontrahenta];
             try
             {
                 splashScreenManager.ShowWaitForm();
 
-                using (ITransaction db = NowaSesja3.Logout(true))
+                using (ITransaction db = nowaSesja.Logout(true))
                 {
                     modCore.DokEwidencja.AddRow(nowyDok);
 
@@ -533,7 +532,7 @@ namespace ModułWindykacja.Forms
 
                     var zob = new Naleznosc(nowyDok);
                     kasa.Platnosci.AddRow(zob);
-                    zob.Podmiot = kliet;
+                    zob.Podmiot = klient;
                     zob.Kwota = Currency.Parse(formGener.kwota.EditValue.ToString());
                     zob.Opis = nowyDok.Opis;
                     zob.NumerDokumentu = nowyDok.NumerDokumentu;
@@ -542,9 +541,9 @@ namespace ModułWindykacja.Forms
                     db.Commit();
                 }
 
-                NowaSesja3.Save();
+                nowaSesja.Save();
 
-                // The note is tied to the process only by Guid, which is read after NowaSesja3 has
+                // The note is tied to the process only by Guid, which is read after nowaSesja has
                 // been saved.
                 var nowyDokWindPk = new Model.Entities.DokumentyPkKomornicze
                 {
@@ -560,20 +559,20 @@ namespace ModułWindykacja.Forms
             }
             catch (Exception ex)
             {
-                // As in Umorzyc, this flag marks a failure and stops the finally block from
-                // opening the note or linking its settlements.
-                success = true;
+                // As in Umorzyc, this flag stops the finally block from opening the note or
+                // linking its settlements.
+                isError = true;
                 splashScreenManager.CloseWaitForm();
 
                 XtraMessageBox.Show(string.Format("Szczeguły: {0}", ex.Message), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                NowaSesja3.Dispose();
+                nowaSesja.Dispose();
 
             }
             finally
             {
-                if (success == false)
+                if (!isError)
                 {
-                    var newNav = new ObjectNavigator(nowyDok, NowaSesja3, Soneta.Business.Context.Empty.Clone(NowaSesja3));
+                    var newNav = new ObjectNavigator(nowyDok, nowaSesja, Soneta.Business.Context.Empty.Clone(nowaSesja));
                     splashScreenManager.CloseWaitForm();
 
                     var dialRes = FormManager.OpenForm(newNav, false);

@@ -47,7 +47,7 @@ public partial class ProcesWindykacjaForm : MitForm
             Proces.Pesel = kon.Features["PESEL"].ToString();
 
             var zaleglosciTemp = new List<RaportZaleglosciDto>();
-            var dokUdy = new List<DokumentyUgodyDto>();
+            var dokUgody = new List<DokumentyUgodyDto>();
 
             #region Zestawienie
 
@@ -69,7 +69,7 @@ public partial class ProcesWindykacjaForm : MitForm
                     // treated as a settlement, because that branch runs first and continues.
                     if (item.Numer.Contains("UGD"))
                     {
-                        var ugda = kasa.DokRozliczeniowe[doc.Dokument.Dokument.ID];
+                        var ugoda = kasa.DokRozliczeniowe[doc.Dokument.Dokument.ID];
                         zaleglosciTemp.Add(new RaportZaleglosciDto
                         {
                             NumerDokumentu = $"{item.Numer} {doc.Dokument.Opis}",
@@ -80,14 +80,14 @@ public partial class ProcesWindykacjaForm : MitForm
                             Typ = $"Ugoda - {item.Numer}",
                         });
 
-                        foreach (var d in ugda.Pozycje)
+                        foreach (var d in ugoda.Pozycje)
                         {
                             // Documents are kept unique per pair of document number and settlement
                             // number, so the same invoice listed twice in one settlement appears
                             // once, while the same invoice in two settlements appears under each.
-                            if (dokUdy.Count(x => x.NumerDokumentu == d.NumerDokumentu && x.NumerUgody == item.Numer) == 0)
+                            if (dokUgody.Count(x => x.NumerDokumentu == d.NumerDokumentu && x.NumerUgody == item.Numer) == 0)
                             {
-                                dokUdy.Add(new DokumentyUgodyDto
+                                dokUgody.Add(new DokumentyUgodyDto
                                 {
                                     NumerDokumentu = d.NumerDokumentu,
                                     Zdnia = d.DataDokumentu,
@@ -145,7 +145,7 @@ public partial class ProcesWindykacjaForm : MitForm
             // The lists are assigned to Proces because the reports bind to the Proces object
             // passed in dane, not to these local lists.
             Proces.PozycjaZestawienia = zaleglosciTemp;
-            Proces.DokumentyUgody = dokUdy;
+            Proces.DokumentyUgody = dokUgody;
 
             #region Dane adresowe punktu poboru wody
 
@@ -286,9 +286,9 @@ public partial class ProcesWindykacjaForm : MitForm
                 {
                     // The PK is opened after saving so the user can review or edit it; the totals
                     // below are read from the PK afterwards.
-                    var okno2 = new ObjectNavigator(pkEwi, ss, Context.Empty.Clone(ss));
+                    var oknoPk = new ObjectNavigator(pkEwi, ss, Context.Empty.Clone(ss));
                     splashScreenManager.CloseWaitForm();
-                    var result = FormManager.OpenForm(okno2);
+                    var result = FormManager.OpenForm(oknoPk);
 
                     decimal kwotaPlatnosci = 0;
                     // Only receivables (type B) count toward the fee total; for example two
@@ -355,7 +355,7 @@ public partial class ProcesWindykacjaForm : MitForm
         var podajKwote = new PodajKwoteForm(Proces.NakazNiePrawomocnyEtap.Kwota);
         if (podajKwote.ShowDialog() == DialogResult.OK)
         {
-            var zassc = podajKwote.KwotaZasadzona;
+            var kwotaZasadzona = podajKwote.KwotaZasadzona;
             var ss = _context.Login.CreateSession(false, false);
             var pkEwi = new PKEwidencja();
             var isError = false;
@@ -384,7 +384,7 @@ public partial class ProcesWindykacjaForm : MitForm
                     platnosc.Podmiot = kontrahent;
                     // The liability equals the reduction: for example 1200 remaining and 900
                     // awarded give a PK of 300.
-                    platnosc.Kwota = Proces.KworaPozostala - zassc;
+                    platnosc.Kwota = Proces.KworaPozostala - kwotaZasadzona;
                     platnosc.Opis = Proces.NumerPelny;
                     platnosc.NumerDokumentu = string.IsNullOrEmpty(Proces.SygnaturaAkt) ? "BRAK SYGNATURY AKT" : Proces.SygnaturaAkt;
                     platnosc.EwidencjaSP = kasa.EwidencjeSP.WgNazwy["Kasa gotówkowa"];
@@ -396,7 +396,7 @@ public partial class ProcesWindykacjaForm : MitForm
                 ss.Save();
                 // After a change of amount the total is reset to the awarded amount alone,
                 // dropping fees counted before.
-                Proces.NakazNiePrawomocnyEtap.Kwota = zassc;
+                Proces.NakazNiePrawomocnyEtap.Kwota = kwotaZasadzona;
                 Proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty =
                     Proces.NakazNiePrawomocnyEtap.Kwota;
                 Proces.NakazNiePrawomocnyEtap.NumerPkZmianaKwoty = pkEwi.Numer.NumerPelny;
@@ -415,9 +415,9 @@ public partial class ProcesWindykacjaForm : MitForm
             {
                 if (!isError)
                 {
-                    var okno2 = new ObjectNavigator(pkEwi, ss, Context.Empty.Clone(ss));
+                    var oknoPk = new ObjectNavigator(pkEwi, ss, Context.Empty.Clone(ss));
                     splashScreenManager.CloseWaitForm();
-                    FormManager.OpenForm(okno2);
+                    FormManager.OpenForm(oknoPk);
                 }
 
                 // Payments are refreshed even after an error, so the list matches what may have
@@ -445,14 +445,14 @@ public partial class ProcesWindykacjaForm : MitForm
 
             // The fee part is taken from the old values before Kwota is overwritten; for example a
             // total of 1200 and amount 1000 keep 200 as fees.
-            var wartoscSkalka = Proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty -
+            var kosztyDodatkowe = Proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty -
             Proces.NakazNiePrawomocnyEtap.Kwota;
 
             // The ordered amount is recomputed from the remaining amount less the liabilities now
             // on the PK, the same base the PK was generated from, so edits made in the opened form
             // are picked up; for example 1500 remaining and 300 liabilities give 1200.
             Proces.NakazNiePrawomocnyEtap.Kwota = Proces.KworaPozostala - kwotaPlatnosci;
-            Proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty = Proces.NakazNiePrawomocnyEtap.Kwota + wartoscSkalka;
+            Proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty = Proces.NakazNiePrawomocnyEtap.Kwota + kosztyDodatkowe;
             Proces.Save(this.Session);
             OdswierzKwotaRazem();
         }

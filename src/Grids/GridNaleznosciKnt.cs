@@ -47,7 +47,7 @@ namespace ModułWindykacja.Grids
         public BindingSource BindingSource;
         List<KntNaleznosciInfo> _gridSource = new List<KntNaleznosciInfo>();
         private readonly GridFiltr _ustawieniaGrida;
-        private Context _contex;
+        private Context _context;
         private readonly bool _windykacja = false;
         protected override bool GetCanBack() => false;
 
@@ -56,7 +56,7 @@ namespace ModułWindykacja.Grids
             InitializeComponent();
             // This context gets its own login session. Later sessions for reading customers are
             // created from it, while _session handles the module's own entities.
-            _contex = Context.Empty.Clone(Config.Instance.Login.CreateSession(false, true));
+            _context = Context.Empty.Clone(Config.Instance.Login.CreateSession(false, true));
             _session = DataConnector.Instance.OpenSession();
             // The view stays disabled until FillGrid finishes. If loading throws, it remains
             // disabled.
@@ -101,7 +101,7 @@ namespace ModułWindykacja.Grids
             _gridSource.Clear();
             // A new business session is created on every refresh, so the data read here reflects
             // the state at the moment Refresh is pressed. It is closed when the grid is filled.
-            using Session session = _contex.Login.CreateSession(false, false);
+            using Session session = _context.Login.CreateSession(false, false);
             var crm = CRMModule.GetInstance(session);
             var soneta = KasaModule.GetInstance(session);
             // Blocked customers are excluded before any receivable is computed, so they never show
@@ -209,7 +209,7 @@ namespace ModułWindykacja.Grids
                 {
                     return;
                 }
-                using Session session = _contex.Login.CreateSession(false, false);
+                using Session session = _context.Login.CreateSession(false, false);
                 var kontrahent = CRMModule.GetInstance(session).Kontrahenci[item.IdKnt];
                 var result = FormManager.OpenForm(new Soneta.Business.Forms.ObjectNavigator(kontrahent, session, Context.Empty.Clone(session)));
                 var soneta = KasaModule.GetInstance(session);
@@ -304,7 +304,7 @@ namespace ModułWindykacja.Grids
             {
                 if (item != null)
                 {
-                    using Session session = _contex.Login.CreateSession(false, false);
+                    using Session session = _context.Login.CreateSession(false, false);
                     var soneta = KasaModule.GetInstance(session);
                     var kontrahent = CRMModule.GetInstance(session).Kontrahenci[item.IdKnt];
                     var result = FormManager.OpenForm(new Soneta.Business.Forms.ObjectNavigator(kontrahent, session, Context.Empty.Clone(session)));
@@ -380,11 +380,11 @@ namespace ModułWindykacja.Grids
                 }
                 Date OkresDo = _ustawieniaGrida.OkresDo;
                 var okresRozliczenia = new Soneta.Types.FromTo(OkresOd, OkresDo);
-                WyburDokProces window = new WyburDokProces(_contex, okresRozliczenia, _ustawieniaGrida.Data, focusedRow.IdKnt);
+                WyburDokProces window = new WyburDokProces(_context, okresRozliczenia, _ustawieniaGrida.Data, focusedRow.IdKnt);
 
                 if (window.ShowDialog() == DialogResult.OK)
                 {
-                    new ProcesWindykacjaForm(window.ProcesWindykacji.Id,_contex).ShowDialog();
+                    new ProcesWindykacjaForm(window.ProcesWindykacji.Id,_context).ShowDialog();
                 }
             }
             catch (Exception ex)

@@ -21,7 +21,7 @@ namespace ModułWindykacja.Grids
     public class GridProcesyWindykacyjne : CustomView, IGrid
     {
         private readonly StatusProcesuWindykacji _status;
-        private readonly Context _contex;
+        private readonly Context _context;
         private NHibernate.ISession _session;
         protected override bool GetCanBack() => false;
 
@@ -29,7 +29,7 @@ namespace ModułWindykacja.Grids
         {
             InitializeComponent();
             _status = status;
-            _contex = Context.Empty.Clone(Config.Instance.Login.CreateSession(false, true));
+            _context = Context.Empty.Clone(Config.Instance.Login.CreateSession(false, true));
             FillGrid();
         }
 
@@ -47,7 +47,7 @@ namespace ModułWindykacja.Grids
             if (gridView.GetFocusedRow() is not ProcesWindykacji proces) return;
             try
             {
-                new ProcesWindykacjaForm(proces.Id, _contex).ShowDialog();
+                new ProcesWindykacjaForm(proces.Id, _context).ShowDialog();
             }
             catch (Exception ex)
             {
