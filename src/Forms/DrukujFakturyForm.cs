@@ -157,7 +157,7 @@ namespace ModułWindykacja.Forms
             // number matching neither does nothing.
             if (dokument.Numer.Contains("FV") || dokument.Numer.Contains("DOK") || dokument.Numer.Contains("DT") ||
                 dokument.Numer.Contains("DUK") || dokument.Numer.Contains("DA") || dokument.Numer.Contains("DK") ||
-                dokument.Numer.Contains("DT") || dokument.Numer.Contains("DW") || dokument.Numer.Contains("DZ") ||
+                dokument.Numer.Contains("DW") || dokument.Numer.Contains("DZ") ||
                 dokument.Numer.Contains("FŚT") || dokument.Numer.Contains("MAG") || dokument.Numer.Contains("RE") || dokument.Numer.Contains("WPP"))
             {
                 // The indexer takes the stored document ID and opens it in a fresh session with an

@@ -305,7 +305,6 @@ namespace ModułWindykacja.Forms
             var nowaSesja = _context.Login.CreateSession(false, false);
             var nowyContext = Soneta.Business.Context.Empty.Clone(nowaSesja);
             var modCrm = CRMModule.GetInstance(nowyContext.Session);
-            var modCore = CoreModule.GetInstance(nowyContext.Session);
 
             FormManager.OpenForm(new ObjectNavigator(modCrm.Kontrahenci[Proces.IdKontrahenta], nowyContext.Session, nowyContext), false);
         }
@@ -575,41 +574,38 @@ namespace ModułWindykacja.Forms
                     var newNav = new ObjectNavigator(nowyDok, nowaSesja, Soneta.Business.Context.Empty.Clone(nowaSesja));
                     splashScreenManager.CloseWaitForm();
 
-                    var dialRes = FormManager.OpenForm(newNav, false);
+                    FormManager.OpenForm(newNav, false);
 
-                    if (dialRes == DialogResult.OK || dialRes != DialogResult.OK)
+                    // Each settlement line of the new note is looked up in the settlement
+                    // index and linked to this process as active.
+                    foreach (Platnosc node in nowyDok.Platnosci)
                     {
-                        // Each settlement line of the new note is looked up in the settlement
-                        // index and linked to this process as active.
-                        foreach (Platnosc node in nowyDok.Platnosci)
+                        if (node.Typ == TypRozrachunku.Rozliczenie)
                         {
-                            if (node.Typ == TypRozrachunku.Rozliczenie)
+                            var wydatek = kasa.RozrachunkiIdx.WgDokument[node];
+                            var rozrachunek = ModelBase.SGetById<RozrachumekWind>(wydatek.ID, Session);
+
+                            // A settlement already linked to this process, whether active or
+                            // not, is not added a second time.
+                            if (Proces.ProcesRozrachunek.Count(x => x.RozrachumekWind == rozrachunek) == 0)
                             {
-                                var wydatek = kasa.RozrachunkiIdx.WgDokument[node];
-                                var rozrachunek = ModelBase.SGetById<RozrachumekWind>(wydatek.ID, Session);
-
-                                // A settlement already linked to this process, whether active or
-                                // not, is not added a second time.
-                                if (Proces.ProcesRozrachunek.Count(x => x.RozrachumekWind == rozrachunek) == 0)
+                                var newProcesRozr = new ProcesRozrachunek
                                 {
-                                    var newProcesRozr = new ProcesRozrachunek
-                                    {
-                                        ProcesWindykacji = Proces,
-                                        RozrachumekWind = rozrachunek,
-                                        Aktywny = true
-                                    };
+                                    ProcesWindykacji = Proces,
+                                    RozrachumekWind = rozrachunek,
+                                    Aktywny = true
+                                };
 
-                                    Proces.ProcesRozrachunek.Add(newProcesRozr);
-                                    newProcesRozr.Save(Session);
-                                }
-
-
+                                Proces.ProcesRozrachunek.Add(newProcesRozr);
+                                newProcesRozr.Save(Session);
                             }
 
+
                         }
-                        Proces.Save(Session);
-                        OdswierzKwotaRazem();
+
                     }
+                    Proces.Save(Session);
+                    OdswierzKwotaRazem();
 
                     // The grids and payments are refreshed only on success. RefreshEtapyTab below
                     // runs in both cases.

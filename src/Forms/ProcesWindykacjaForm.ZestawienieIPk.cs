@@ -153,9 +153,7 @@ public partial class ProcesWindykacjaForm : MitForm
             // login before a session is opened.
             DataConnector.GetConnectionDatabase((SqlDatabase)_context.Login.Database);
             using var nSession = DataConnector.Instance.OpenSession();
-            List<Licznik> licznik = new List<Licznik>();
-
-            licznik = nSession.Query<KontrahentLicznik>()
+            List<Licznik> licznik = nSession.Query<KontrahentLicznik>()
                 .Where(n => n.Kontrahent.Id == Proces.IdKontrahenta)
                 .Select(n => n.Licznik).ToList();
 
@@ -288,7 +286,7 @@ public partial class ProcesWindykacjaForm : MitForm
                     // below are read from the PK afterwards.
                     var oknoPk = new ObjectNavigator(pkEwi, ss, Context.Empty.Clone(ss));
                     splashScreenManager.CloseWaitForm();
-                    var result = FormManager.OpenForm(oknoPk);
+                    FormManager.OpenForm(oknoPk);
 
                     decimal kwotaPlatnosci = 0;
                     // Only receivables (type B) count toward the fee total; for example two
