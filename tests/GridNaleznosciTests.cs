@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Windykacja.Tests
 {
-    /// <summary>Jobs 1 to 6 and 11: the folder, the receivables grid, its filters, layout, export and report.</summary>
+    /// <summary>The folder, the receivables grid, its filters, layout, export and report.</summary>
     public class GridNaleznosciTests
     {
         private static GridNaleznosciKnt NowyGrid(bool windykacja = false)

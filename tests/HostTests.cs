@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Windykacja.Tests
 {
-    /// <summary>Jobs 9 to 11: the bailiff-payment worker as the host runs it, PrintTools and Config.</summary>
+    /// <summary>The bailiff-payment worker as the host runs it, PrintTools and Config.</summary>
     public class HostTests
     {
         private static string Wplata(int id, params Func<Form, DialogResult>[] odpowiedzi)

@@ -18,7 +18,7 @@ using E = ModułWindykacja.Model.Enums.EtapyWindykacjiEnum;
 
 namespace Windykacja.Tests
 {
-    /// <summary>The process window's tabs, documents, statements and PK notes (jobs 12 to 16 and 19 to 25).</summary>
+    /// <summary>The process window's tabs, documents, statements and PK notes.</summary>
     public class ProcesOknoTests
     {
         private static readonly E[] DoEtapu2 = { E.PrzedsadoweWezwanieDoZaplaty, E.PrzekazanieDoKancelarii };

@@ -18,7 +18,7 @@ using E = ModułWindykacja.Model.Enums.EtapyWindykacjiEnum;
 
 namespace Windykacja.Tests
 {
-    /// <summary>Jobs 7, 8 and 12 to 26: starting a case, the lists and the process window.</summary>
+    /// <summary>Starting a case, the lists and the process window.</summary>
     public class ProcesTests
     {
         [Fact]

@@ -36,7 +36,7 @@ namespace ModułWindykacja.Worker
         }
 
         [Action("Generuj przeksiegowanie", Mode = ActionMode.SingleSession, Target = ActionTarget.ToolbarWithText)]
-        public void ToDo()
+        public void GenerujPrzeksiegowanie()
         {
             bool submited = false;
             Soneta.Business.Session tempSession = null;
