@@ -439,7 +439,7 @@ namespace ModułWindykacja.Grids
         private LayoutControlItem layoutControlItem2;
         private LabelControl labelControl1;
         private LabelControl labelControl2;
-        private BindingSource kartaDrogowaBindingSource;
+        private BindingSource kntNaleznosciInfoBindingSource;
         private GridColumn colIdKnt;
         private GridColumn colKod;
         private GridColumn colNazwa;
@@ -520,7 +520,7 @@ namespace ModułWindykacja.Grids
         {
             components = new System.ComponentModel.Container();
             grid = new GridControl();
-            kartaDrogowaBindingSource = new BindingSource(components);
+            kntNaleznosciInfoBindingSource = new BindingSource(components);
             gridView = new GridView();
             colIdKnt = new GridColumn();
             colKod = new GridColumn();
@@ -580,7 +580,7 @@ namespace ModułWindykacja.Grids
             barDockControlRight = new BarDockControl();
             barManager = new BarManager(components);
             ((System.ComponentModel.ISupportInitialize)grid).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)kartaDrogowaBindingSource).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)kntNaleznosciInfoBindingSource).BeginInit();
             ((System.ComponentModel.ISupportInitialize)gridView).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControl1).BeginInit();
             layoutControl1.SuspendLayout();
@@ -602,7 +602,7 @@ namespace ModułWindykacja.Grids
             // grid
             // 
             grid.AllowRestoreSelectionAndFocusedRow = DefaultBoolean.True;
-            grid.DataSource = kartaDrogowaBindingSource;
+            grid.DataSource = kntNaleznosciInfoBindingSource;
             grid.Location = new Point(12, 48);
             grid.LookAndFeel.SkinName = "MySkin_Metropolis1";
             grid.LookAndFeel.UseDefaultLookAndFeel = false;
@@ -614,9 +614,9 @@ namespace ModułWindykacja.Grids
             grid.ViewCollection.AddRange(new BaseView[] { gridView });
             grid.DoubleClick += GridDoubleClick;
             // 
-            // kartaDrogowaBindingSource
+            // kntNaleznosciInfoBindingSource
             // 
-            kartaDrogowaBindingSource.DataSource = typeof(Model.Dto.KntNaleznosciInfo);
+            kntNaleznosciInfoBindingSource.DataSource = typeof(Model.Dto.KntNaleznosciInfo);
             // 
             // gridView
             // 
@@ -1127,7 +1127,7 @@ namespace ModułWindykacja.Grids
             Name = "GridNaleznosciKnt";
             Size = new Size(1492, 816);
             ((System.ComponentModel.ISupportInitialize)grid).EndInit();
-            ((System.ComponentModel.ISupportInitialize)kartaDrogowaBindingSource).EndInit();
+            ((System.ComponentModel.ISupportInitialize)kntNaleznosciInfoBindingSource).EndInit();
             ((System.ComponentModel.ISupportInitialize)gridView).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControl1).EndInit();
             layoutControl1.ResumeLayout(false);
