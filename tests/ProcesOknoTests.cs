@@ -185,6 +185,22 @@ namespace Windykacja.Tests
             Assert.Equal(1050m, Procesy.Wczytaj(id).NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty);
             Assert.Contains(zmiana.Numer.NumerPelny, Otworz(okno, "pkZmniejszenieKwotyNakazaPkButton_Click"));
             Assert.Contains("PKWIN/NAL", Otworz(okno, "pkDodatkoweOplatyOtworzButton_Click"));
+
+            // In the other order (change of amount, then a fee) the reopened PK counts the fee once and reads the
+            // liability as edited in its window: 50 less on the PK gives 950 awarded, plus the 60 fee.
+            id = Procesy.Nowy(20, new[] { 3022 }, DoEtapu3);
+            okno = Procesy.Okno(id);
+            Otworz(okno, "generujPkZmianaKwotyButton03_Click", Procesy.Wpisz("900"), Okna.Odpowiedz(DialogResult.OK));
+            Otworz(okno, "dodajOplateButton03_Click", Procesy.Wpisz("60"), Okna.Odpowiedz(DialogResult.OK));
+            var zobowiazanie = Procesy.Pk(Procesy.Wczytaj(id).NakazNiePrawomocnyEtap.IdPkZmianaKwoty).Platnosci.Single();
+            Otworz(okno, "otworzPkZmianaKwotyButton03_Click", f =>
+            {
+                zobowiazanie.Kwota = zobowiazanie.Kwota.Value - 50m;
+                return DialogResult.OK;
+            });
+            proces = Procesy.Wczytaj(id);
+            Assert.Equal(950m, proces.NakazNiePrawomocnyEtap.Kwota);
+            Assert.Equal(1010m, proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty);
         }
 
         [Fact]

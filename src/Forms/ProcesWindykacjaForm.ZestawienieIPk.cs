@@ -446,10 +446,11 @@ public partial class ProcesWindykacjaForm : MitForm
             var kosztyDodatkowe = Proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty -
             Proces.NakazNiePrawomocnyEtap.Kwota;
 
-            // The ordered amount is recomputed from the remaining amount less the liabilities now
-            // on the PK, the same base the PK was generated from, so edits made in the opened form
-            // are picked up; for example 1500 remaining and 300 liabilities give 1200.
-            Proces.NakazNiePrawomocnyEtap.Kwota = Proces.KworaPozostala - kwotaPlatnosci;
+            // The ordered amount is recomputed from the remaining amount less the fees added since
+            // the PK (the base the PK was generated from) and less the liabilities now on the PK,
+            // so edits made in the opened form are picked up; for example 1560 remaining, 60 fees
+            // and 300 liabilities give 1200.
+            Proces.NakazNiePrawomocnyEtap.Kwota = Proces.KworaPozostala - kosztyDodatkowe - kwotaPlatnosci;
             Proces.NakazNiePrawomocnyEtap.KwotaLacznaNakazuZaplaty = Proces.NakazNiePrawomocnyEtap.Kwota + kosztyDodatkowe;
             Proces.Save(this.Session);
             OdswierzKwotaRazem();
